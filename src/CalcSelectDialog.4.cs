@@ -1269,7 +1269,6 @@ namespace WinStart
             }
         }
 
-        private IniFileWatcher watcher;
 
         private void CalcSelectDialog_Shown(object sender, EventArgs e)
         {
@@ -1321,14 +1320,13 @@ namespace WinStart
 
             type = typeof(Control);
             // The method is looked up on Control rather than on TextBox because it is declared
-            // there as a non-public instance member. If the lookup returns null, the Invoke below
-            // throws.
-            validatingMethod = type.GetMethod("NotifyValidating", BindingFlags.NonPublic | BindingFlags.Instance);
+            // there as a protected instance member, which Mono's framework has as well.
+            validatingMethod = type.GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance);
 
-            // Invokes the non-public Control.NotifyValidating through reflection, so the textbox
+            // Invokes the protected Control.OnValidating through reflection, so the textbox
             // raises its Validating event without losing focus. Its range handler then runs
             // immediately when Return is pressed on the Select Model tab.
-            validatingMethod.Invoke(textBox, null);
+            validatingMethod.Invoke(textBox, new object[] { new CancelEventArgs() });
             
         }
 

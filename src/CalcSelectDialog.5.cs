@@ -128,7 +128,7 @@ namespace WinStart
         /// Returns "," when the current culture name contains one of the listed country codes,
         /// otherwise ".". The loop stops at the first match.
         /// </summary>
-        public static string GetDecimalSeparator()
+        public string GetDecimalSeparator()
         {
             string[] separatorCommaCountries = null;
             int i;

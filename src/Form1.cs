@@ -691,6 +691,7 @@ namespace WinStart
         private void ShowDistributorInfo()
         {
             // Center title and company name...
+            lblCompany.Text = FileMngr.DistributorData.DistributorName;
             int formSize = this.Width;
             int labelSize = lblWinStart.Width;
             Point pos = lblWinStart.Location;

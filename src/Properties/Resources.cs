@@ -1,0 +1,4 @@
+// Declares the WinStart.Properties namespace that CalcSelectDialog.Designer.cs imports.
+namespace WinStart.Properties
+{
+}
