@@ -46,6 +46,27 @@ namespace WinStart.Tests
             return texts;
         }
 
+        /// <summary>
+        /// Runs open, which shows a modal form of type T, and drives that form with drive once it
+        /// is shown; message boxes on the way are answered OK. Returns their texts.
+        /// </summary>
+        public static List<string> Drive<T>(Action open, Action<T> drive) where T : Form
+        {
+            HashSet<Form> driven = new HashSet<Form>();
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (T form in Application.OpenForms.OfType<T>().Where(f => f.Visible && driven.Add(f)).ToList())
+                    {
+                        drive(form);
+                    }
+                };
+                timer.Start();
+                return AnswerMessageBoxes(open);
+            }
+        }
+
         /// <summary>The control of that name on the form.</summary>
         public static T Find<T>(Control form, string name) where T : Control
         {
