@@ -140,6 +140,26 @@ namespace WinStart.Tests
         }
 
         [Fact]
+        public void PrintAsksForAPrinterFirst()
+        {
+            using (CalcSelectDialog dialog = Open("Basic"))
+            {
+                SelectTab(dialog, "tabCalcMaxFLC");
+                bool asked = false;
+                Ui.Drive<Form>(() => Ui.Find<Button>(dialog, "btnPrint").PerformClick(), form =>
+                {
+                    Button cancel = Ui.All(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Cancel");
+                    if (form != dialog && Ui.All(form).Any(c => c.Text.Replace("&", "") == "Print to file") && cancel != null)
+                    {
+                        asked = true;
+                        cancel.PerformClick();
+                    }
+                });
+                Assert.True(asked);
+            }
+        }
+
+        [Fact]
         public void PartNumbersOfAnS711ModelAreShownAndCopied()
         {
             using (CalcSelectDialog dialog = Open("Internally", "DorroTor", p =>

@@ -67,6 +67,12 @@ namespace WinStart.Tests
             }
         }
 
+        /// <summary>Every control on the form, nested ones included.</summary>
+        public static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
         /// <summary>The control of that name on the form.</summary>
         public static T Find<T>(Control form, string name) where T : Control
         {
