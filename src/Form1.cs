@@ -718,7 +718,9 @@ namespace WinStart
 
             if (url.StartsWith("http://"))
             {
-                Process.Start(url);
+                // Mono does not open an address by itself: there xdg-open is asked to.
+                bool unix = Environment.OSVersion.Platform == PlatformID.Unix;
+                Process.Start(unix ? "xdg-open" : url, unix ? url : "");
             }
         }
 

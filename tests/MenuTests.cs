@@ -35,28 +35,34 @@ namespace WinStart.Tests
         [Fact]
         public void HoveringAButtonShowsTheTooltipOfItsKind()
         {
-            using (Form1 form = Start())
+            WithoutSplash(() =>
             {
-                Button button = Ui.Find<Button>(form, "MidaVel Internally Bypassed [MVI]");
-                Label tooltip = Ui.Find<Label>(form, "lblToolTipMessage");
-                Ui.Call(button, "OnMouseHover", EventArgs.Empty);
-                Assert.True(tooltip.Visible);
-                Assert.Equal(FileManager.GetString("dlg_tooltip_internally"), tooltip.Text);
-                Ui.Call(button, "OnMouseLeave", EventArgs.Empty);
-                Assert.False(tooltip.Visible);
-            }
+                using (Form1 form = Start())
+                {
+                    Button button = Ui.Find<Button>(form, "MidaVel Internally Bypassed [MVI]");
+                    Label tooltip = Ui.Find<Label>(form, "lblToolTipMessage");
+                    Ui.Call(button, "OnMouseHover", EventArgs.Empty);
+                    Assert.True(tooltip.Visible);
+                    Assert.Equal(FileManager.GetString("dlg_tooltip_internally"), tooltip.Text);
+                    Ui.Call(button, "OnMouseLeave", EventArgs.Empty);
+                    Assert.False(tooltip.Visible);
+                }
+            });
         }
 
         [Fact]
         public void ProductButtonAndStartersMenuOpenTheStarterDialog()
         {
-            using (Form1 form = Start())
+            WithoutSplash(() =>
             {
-                string[] titles = new string[2];
-                Ui.Drive<CalcSelectDialog>(() => Ui.Find<Button>(form, "MidaVel Non-Bypassed [MVN]").PerformClick(), d => { titles[0] = d.Text; d.Close(); });
-                Ui.Drive<CalcSelectDialog>(() => Item(form, "startersToolStripMenuItem", "MidaVel Basic [MVB]").PerformClick(), d => { titles[1] = d.Text; d.Close(); });
-                Assert.Equal(new[] { "MidaVel Non-Bypassed", "MidaVel Basic" }, titles);
-            }
+                using (Form1 form = Start())
+                {
+                    string[] titles = new string[2];
+                    Ui.Drive<CalcSelectDialog>(() => Ui.Find<Button>(form, "MidaVel Non-Bypassed [MVN]").PerformClick(), d => { titles[0] = d.Text; d.Close(); });
+                    Ui.Drive<CalcSelectDialog>(() => Item(form, "startersToolStripMenuItem", "MidaVel Basic [MVB]").PerformClick(), d => { titles[1] = d.Text; d.Close(); });
+                    Assert.Equal(new[] { "MidaVel Non-Bypassed", "MidaVel Basic" }, titles);
+                }
+            });
         }
 
         [Fact]
@@ -91,24 +97,27 @@ namespace WinStart.Tests
         [Fact]
         public void VentilationCalculatorGivesTheAirflowInBothUnits()
         {
-            using (Form1 form = Start())
+            WithoutSplash(() =>
             {
-                string[] results = new string[3];
-                Action<CalculateVent, int, string> calculate = (vent, i, inside) =>
+                using (Form1 form = Start())
                 {
-                    Ui.Find<TextBox>(vent, "txtHeat").Text = "500";
-                    Ui.Find<TextBox>(vent, "txtAmbient").Text = i == 1 ? "86" : "30";
-                    Ui.Find<TextBox>(vent, "txtInside").Text = inside;
-                    Ui.Find<Button>(vent, "btnCalculate").PerformClick();
-                    results[i] = Ui.Find<Label>(vent, "lblAirflow").Text;
-                    vent.Close();
-                };
-                Ui.Drive<CalculateVent>(() => Item(form, "ventilationToolStripMenuItem", "calculateEnclosureVentilationMToolStripMenuItem").PerformClick(), v => calculate(v, 0, "40"));
-                Ui.Drive<CalculateVent>(() => Item(form, "ventilationToolStripMenuItem", "calculateEnclosureVentilationImperialToolStripMenuItem").PerformClick(), v => calculate(v, 1, "104"));
-                var warnings = Ui.Drive<CalculateVent>(() => Item(form, "ventilationToolStripMenuItem", "calculateEnclosureVentilationMToolStripMenuItem").PerformClick(), v => calculate(v, 2, "20"));
-                Assert.Equal(new[] { "155.0 m3/h", "88.1 CFM", "" }, results);
-                Assert.Equal(FileManager.GetString("vent_invalid"), Assert.Single(warnings));
-            }
+                    string[] results = new string[3];
+                    Action<CalculateVent, int, string> calculate = (vent, i, inside) =>
+                    {
+                        Ui.Find<TextBox>(vent, "txtHeat").Text = "500";
+                        Ui.Find<TextBox>(vent, "txtAmbient").Text = i == 1 ? "86" : "30";
+                        Ui.Find<TextBox>(vent, "txtInside").Text = inside;
+                        Ui.Find<Button>(vent, "btnCalculate").PerformClick();
+                        results[i] = Ui.Find<Label>(vent, "lblAirflow").Text;
+                        vent.Close();
+                    };
+                    Ui.Drive<CalculateVent>(() => Item(form, "ventilationToolStripMenuItem", "calculateEnclosureVentilationMToolStripMenuItem").PerformClick(), v => calculate(v, 0, "40"));
+                    Ui.Drive<CalculateVent>(() => Item(form, "ventilationToolStripMenuItem", "calculateEnclosureVentilationImperialToolStripMenuItem").PerformClick(), v => calculate(v, 1, "104"));
+                    var warnings = Ui.Drive<CalculateVent>(() => Item(form, "ventilationToolStripMenuItem", "calculateEnclosureVentilationMToolStripMenuItem").PerformClick(), v => calculate(v, 2, "20"));
+                    Assert.Equal(new[] { "155.0 m3/h", "88.1 CFM", "" }, results);
+                    Assert.Equal(FileManager.GetString("vent_invalid"), Assert.Single(warnings));
+                }
+            });
         }
 
         [Fact]
@@ -121,21 +130,23 @@ namespace WinStart.Tests
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
             try
             {
-                using (Form1 form = Start())
+                WithoutSplash(() =>
                 {
-                    foreach (string language in new[] { "fr-FR", "en-US" })
+                    using (Form1 form = Start())
                     {
-                        SetCulture(language);
-                        Item(form, "helpToolStripMenuItem", "helpTopicsToolStripMenuItem").PerformClick();
+                        foreach (string language in new[] { "fr-FR", "en-US" })
+                        {
+                            SetCulture(language);
+                            Item(form, "helpToolStripMenuItem", "helpTopicsToolStripMenuItem").PerformClick();
+                            for (int wait = 0; wait < 50 && File.ReadAllText(log).Length == 0; wait++)
+                            {
+                                Thread.Sleep(100);
+                            }
+                            Assert.EndsWith("help/winstart-" + language.Substring(0, 2) + ".html", File.ReadAllText(log).Trim());
+                            File.WriteAllText(log, "");
+                        }
                     }
-                }
-                for (int wait = 0; wait < 50 && File.ReadAllLines(log).Length < 2; wait++)
-                {
-                    Thread.Sleep(100);
-                }
-                string[] opened = File.ReadAllLines(log);
-                Assert.EndsWith("help/winstart-fr.html", opened[0]);
-                Assert.EndsWith("help/winstart-en.html", opened[1]);
+                });
             }
             finally
             {
@@ -171,18 +182,74 @@ namespace WinStart.Tests
         [Fact]
         public void ExitClosesTheMainWindow()
         {
-            Form1 form = Start();
-            Item(form, "fileToolStripMenuItem", "exitToolStripMenuItem").PerformClick();
-            Assert.True(form.IsDisposed);
+            WithoutSplash(() =>
+            {
+                Form1 form = Start();
+                Item(form, "fileToolStripMenuItem", "exitToolStripMenuItem").PerformClick();
+                Assert.True(form.IsDisposed);
+            });
+        }
+
+        /// <summary>Runs run on the shipped database as change rewrites it.</summary>
+        private static void WithDatabase(Func<string, string> change, Action run)
+        {
+            string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "WinStart.xml");
+            string shipped = File.ReadAllText(database);
+            File.WriteAllText(database, change(shipped));
+            try
+            {
+                run();
+            }
+            finally
+            {
+                File.WriteAllText(database, shipped);
+            }
+        }
+
+        /// <summary>Runs run on the shipped database without its splash image, a start without splash.</summary>
+        private static void WithoutSplash(Action run)
+        {
+            WithDatabase(data => data.Replace(" SplashImage=\"Images/splash.png\"", ""), run);
+        }
+
+        [Fact]
+        public void WebLinkOpensTheAddressThroughXdgOpen()
+        {
+            string log = Path.GetTempFileName();
+            string bin = log + ".bin";
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$@\" >> " + log + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                WithDatabase(data => data.Replace("SplashImage=", "BackgroundImage=\"Images/product.png\" SplashImage="), () =>
+                {
+                    using (Form1 form = Start())
+                    {
+                        LinkLabel link = Ui.Find<LinkLabel>(form, "linkLabelWeb");
+                        Ui.Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+                    }
+                });
+                for (int wait = 0; wait < 50 && File.ReadAllText(log).Length == 0; wait++)
+                {
+                    Thread.Sleep(100);
+                }
+                Assert.Equal("http://www.midavel.example", File.ReadAllText(log).Trim());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                File.Delete(log);
+                Directory.Delete(bin, true);
+            }
         }
 
         [Fact]
         public void DallatiaStartsWithoutSplashAndRegistersItself()
         {
-            string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "WinStart.xml");
-            string shipped = File.ReadAllText(database);
-            File.WriteAllText(database, shipped.Replace("DistributorName=\"MidaVel\"", "DistributorName=\"Dallatia Drives\""));
-            try
+            WithDatabase(data => data.Replace("DistributorName=\"MidaVel\"", "DistributorName=\"Dallatia Drives\""), () =>
             {
                 Microsoft.Win32.Registry.CurrentUser.DeleteSubKey(@"Software\Dallatia", false);
                 Stopwatch clock = Stopwatch.StartNew();
@@ -191,11 +258,7 @@ namespace WinStart.Tests
                     Assert.True(clock.Elapsed.TotalSeconds < 3);
                     Assert.Equal("ModelFinder", Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Dallatia").GetValue("App"));
                 }
-            }
-            finally
-            {
-                File.WriteAllText(database, shipped);
-            }
+            });
         }
     }
 }

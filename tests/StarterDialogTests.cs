@@ -15,6 +15,7 @@ namespace WinStart.Tests
         /// <summary>Opens the dialog of the product whose name contains kind, as the main window does.</summary>
         private static CalcSelectDialog Open(string kind, string distributorName = null, Action<ProductRecord> change = null)
         {
+            FileManager.SetUICulture(new CultureInfo("en-US"));
             FileManager files = new FileManager();
             files.LoadDatabase();
             ProductRecord product = files.LoadProducts().First(p => p.ProductName.Contains(kind));
@@ -131,11 +132,11 @@ namespace WinStart.Tests
             {
                 SelectTab(dialog, "tabCalcMaxFLC");
                 Ui.AnswerMessageBoxes(() => Ui.Find<Button>(dialog, "btnCopy").PerformClick());
-                Assert.Contains("Starter model: MVB-0023", Clipboard.GetText());
+                Assert.Contains("Starter model: MVB-0023", Ui.ClipboardText("Starter model: MVB-0023"));
                 Search(dialog, "30");
                 Ui.AnswerMessageBoxes(() => Ui.Find<Button>(dialog, "btnCopy").PerformClick());
-                Assert.Contains("Motor FLC: 30 A", Clipboard.GetText());
-                Assert.Contains("Starter model: MVB-00", Clipboard.GetText());
+                Assert.Contains("Motor FLC: 30 A", Ui.ClipboardText("Motor FLC: 30 A"));
+                Assert.Contains("Starter model: MVB-00", Ui.ClipboardText("Motor FLC: 30 A"));
             }
         }
 
@@ -172,7 +173,7 @@ namespace WinStart.Tests
                 Assert.True(Ui.Find<Panel>(dialog, "pnlS711ProductNo").Visible);
                 Assert.Equal("EP-401526", Ui.Find<Label>(dialog, "lblS711PartNumberListEUAC").Text);
                 Ui.AnswerMessageBoxes(() => Ui.Find<Button>(dialog, "btnCopySelectedPartNo").PerformClick());
-                Assert.Equal("EP-401526", Clipboard.GetText());
+                Assert.Equal("EP-401526", Ui.ClipboardText("EP-401526"));
             }
         }
 

@@ -67,6 +67,22 @@ namespace WinStart.Tests
             }
         }
 
+        /// <summary>
+        /// The clipboard text once it holds expected (X hands it over asynchronously), else what it
+        /// holds after two seconds.
+        /// </summary>
+        public static string ClipboardText(string expected)
+        {
+            string text = Clipboard.GetText();
+            for (int wait = 0; wait < 20 && !text.Contains(expected); wait++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+                text = Clipboard.GetText();
+            }
+            return text;
+        }
+
         /// <summary>Every control on the form, nested ones included.</summary>
         public static IEnumerable<Control> All(Control parent)
         {
