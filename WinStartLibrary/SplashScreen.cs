@@ -70,8 +70,10 @@ namespace WinStartLibrary
             statusLabel.Text = statusText;
             if (closeRequested)
             {
+                // Disposed here, on its own thread, rather than by a finalizer on another one.
                 timer.Stop();
                 Close();
+                Dispose();
             }
         }
     }

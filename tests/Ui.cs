@@ -63,7 +63,12 @@ namespace WinStart.Tests
                     }
                 };
                 timer.Start();
-                return AnswerMessageBoxes(open);
+                List<string> texts = AnswerMessageBoxes(open);
+                foreach (Form form in driven)
+                {
+                    form.Dispose();
+                }
+                return texts;
             }
         }
 
