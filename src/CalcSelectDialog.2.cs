@@ -164,10 +164,8 @@ namespace WinStart
 			}
 			copyPrintText += FileManager.GetString("clip_start_frequency") + ": " + txtBxModelStartsPerHr.Text + ' ' + FileManager.GetString("dlg_starts_per_hour") + "\n" + FileManager.GetString("dlg_start_current") + ": " + txtBxModelStartCrrnt.Text + ' ' + FileManager.GetString("clip_percent") + "\n" + FileManager.GetString("dlg_start_time") + ": " + txtBxModelStartTime.Text + ' ' + FileManager.GetString("dlg_seconds") + "\n";
 			
-			// The stop-time line is printed only when coast-to-stop is unchecked. Note that this
-			// reads the Max FLC tab's checkbox, while the Max FLC text reads the Select Model
-			// tab's checkbox.
-			if (!(chkBxStopType.Checked == check)) {
+			// The stop-time line is printed only when this tab's coast-to-stop is unchecked.
+			if (!(chkBxModelStopType.Checked == check)) {
 				copyPrintText += FileManager.GetString("dlg_stop_time") + ": " + txtBxModelStopTime.Text + ' ' + FileManager.GetString("dlg_seconds") + "\n";
 			}
 			copyPrintText += FileManager.GetString("dlg_amb_temp") + ": " + txtBxModelAmbientTemp.Text + ' ' + FileManager.GetString("dlg_degrees_c") + "\n" + FileManager.GetString("dlg_altitude") + ": " + txtBxModelAltitude.Text + ' ' + FileManager.GetString("dlg_meters") + "\n" + FileManager.GetString("dlg_line_voltage") + " " + txtLineVoltage.Text + " " + "V" + "\n\n";
@@ -223,7 +221,7 @@ namespace WinStart
 				copyPrintText += FileManager.GetString("clip_inline") + "\n";
 			}
 			copyPrintText += FileManager.GetString("clip_start_frequency") + ": " + txtBxStartsPerHr.Text + ' ' + FileManager.GetString("dlg_starts_per_hour") + "\n" + FileManager.GetString("dlg_start_current") + ": " + txtBxStartCurrent.Text + ' ' + FileManager.GetString("clip_percent") + "\n" + FileManager.GetString("dlg_start_time") + ": " + txtBxStartTime.Text + ' ' + FileManager.GetString("dlg_seconds") + "\n";
-			if (!(chkBxModelStopType.Checked == check)) {
+			if (!(chkBxStopType.Checked == check)) {
 				copyPrintText += FileManager.GetString("dlg_stop_time") + ": " + txtBxStopTime.Text + ' ' + FileManager.GetString("dlg_seconds") + "\n";
 			}
 			// The duty cycle is only meaningful for non-bypassed starters, so it is printed only
@@ -441,10 +439,7 @@ namespace WinStart
 		private double FindSettableFLC(ModelRecord selectedModel)
 		{
 			double itsmSettableFLC;
-			// The derating factor is read from the Select Model altitude box, not the Max FLC
-			// altitude box, so the Max FLC result follows whatever altitude is typed on the other
-			// tab.
-			double carryLimitCalculateMaxFlc = get_carry_limit_altitude_derating_factor(txtBxModelAltitude.Text);
+			double carryLimitCalculateMaxFlc = get_carry_limit_altitude_derating_factor(txtBxAltitude.Text);
 			itsmSettableFLC = 0;
 			
 			double itsmLimit = (selectedModel.bypass_overload_limit / 8);

@@ -130,35 +130,7 @@ namespace WinStart
 
             OffTime = flcCalculator.CalculateOffTime(duty_cycle, startsPerHour);
 
-            // 3600 / startsPerHour is integer division, and zero starts per hour throws
-            // DivideByZeroException. Example: 10 starts/h, start 30 s, stop 0, off 200 s gives 360
-            // - 30 - 0 - 200 = 130 s. Anything under 1 s becomes 0.
-            double RunTime = 3600 / startsPerHour - StartTime - StopTime - OffTime;
-            if (RunTime < 1)
-                RunTime = 0;
-
             bool showFrequencyMessage = false;
-
-            double TimeBetweenEvents = 0;
-
-            if (maxFLCStarterBypassed == true)
-            {
-                if (txtBxStopTime.Enabled == true && double.Parse(txtBxStopTime.Text) != 0)
-                {
-                    // With a stop time, each cycle has a start and a stop, so the free time is
-                    // split into two gaps. Example: 10 starts/h, start 30 s, stop 20 s gives (3600
-                    // - 500) / 20 = 155 s.
-                    TimeBetweenEvents = (3600 - startsPerHour * (StartTime + StopTime)) / (startsPerHour * 2);
-                }
-                else
-                {
-                    // Example: 10 starts/h with a 30 s start gives (3600 - 300) / 10 = 330 s
-                    // between starts.
-                    TimeBetweenEvents = (3600 - startsPerHour * (StartTime)) / (startsPerHour);
-                }
-            }
-            else
-                TimeBetweenEvents = ((3600 - duty_cycle * 3600 / 100) / startsPerHour);
 
             if (startsPerHour * (StartTime + StopTime) >= 3600)
             {
@@ -175,9 +147,9 @@ namespace WinStart
             if (showFrequencyMessage)
             {
                 WinStartMessage.ShowWarning(FileManager.GetString("dlg_invalid_params") + Environment.NewLine + FileManager.GetString("dlg_starts_perhour_change"));
-                // The result is truncated and then reduced by one so the new rate leaves time to
-                // spare. Example: start 30 s and stop 20 s give 72, then 71 starts/h.
-                startsPerHour = (int)(3600 / (StartTime + StopTime));
+                // The new rate is the largest that leaves more than one second per start. Example:
+                // start 30 s and stop 20 s give 3600 / 51 = 70.6, rounded up to 71, then 70 starts/h.
+                startsPerHour = (int)Math.Ceiling(3600 / (StartTime + StopTime + 1));
                 startsPerHour = startsPerHour - 1;
                 txtBxStartsPerHr.Text = startsPerHour.ToString();
             }
@@ -215,8 +187,38 @@ namespace WinStart
                         OffTime = flcCalculator.CalculateOffTime(duty_cycle, startsPerHour);
                     }
                 }
-
+                // The calculation takes the corrected duty cycle, unless bypassed (duty cycle 0).
+                if (dutyCycle != 0)
+                    dutyCycle = duty_cycle;
             }
+
+            // 3600 / startsPerHour is integer division, and zero starts per hour throws
+            // DivideByZeroException. Example: 10 starts/h, start 30 s, stop 0, off 200 s gives 360
+            // - 30 - 0 - 200 = 130 s. Anything under 1 s becomes 0.
+            double RunTime = 3600 / startsPerHour - StartTime - StopTime - OffTime;
+            if (RunTime < 1)
+                RunTime = 0;
+
+            double TimeBetweenEvents = 0;
+
+            if (maxFLCStarterBypassed == true)
+            {
+                if (txtBxStopTime.Enabled == true && double.Parse(txtBxStopTime.Text) != 0)
+                {
+                    // With a stop time, each cycle has a start and a stop, so the free time is
+                    // split into two gaps. Example: 10 starts/h, start 30 s, stop 20 s gives (3600
+                    // - 500) / 20 = 155 s.
+                    TimeBetweenEvents = (3600 - startsPerHour * (StartTime + StopTime)) / (startsPerHour * 2);
+                }
+                else
+                {
+                    // Example: 10 starts/h with a 30 s start gives (3600 - 300) / 10 = 330 s
+                    // between starts.
+                    TimeBetweenEvents = (3600 - startsPerHour * (StartTime)) / (startsPerHour);
+                }
+            }
+            else
+                TimeBetweenEvents = ((3600 - duty_cycle * 3600 / 100) / startsPerHour);
 
             // All inputs are pushed to flcCalculator before the calculation calls below, which may
             // read them as properties.
@@ -285,8 +287,8 @@ namespace WinStart
             }
             else
             {
-                // The last numeric inline result is stored, so the power calculation still has a
-                // value while the label shows "N/A".
+                // The last numeric inline result is stored for the Select Model tab's power
+                // calculation.
                 if (lblInlineFLCResult.Text.Contains("N/A"))
                 { //don't store the value > it was "N/A" inside delta
                 }
@@ -336,11 +338,11 @@ namespace WinStart
             double powerResult;
             String inlineText = lblInlineFLCResult.Text;
             double mFLC;
-            // In inside-delta mode, power is computed from the stored inline FLC rather than the
-            // label text.
+            // In inside-delta mode, where the label shows N/A, power is computed from this run's
+            // inline result before the 3/2 factor.
             if (inlineText == "N/A")
             {
-                double flcval = Convert.ToDouble(InlineFLCValue);
+                double flcval = flcResult;
                 mFLC = flcval;
             }
             else
@@ -607,8 +609,8 @@ namespace WinStart
             // The stop time is rounded to an integer by Convert.ToInt32, which uses banker's
             // rounding. Example: 2.5 becomes 2.
             modelFinder.StopTime = Convert.ToInt32(stopTime);
-            // InputmaxFLC takes the unreduced text and requires a whole number.
-            modelFinder.InputmaxFLC = Convert.ToInt32(txtBxModelFLC.Text);
+            // InputmaxFLC takes the unreduced FLC, read like maxFLC above.
+            modelFinder.InputmaxFLC = double.Parse(txtBxModelFLC.Text, localFormat);
 
             if (txtBxModelStopTime.Enabled == true && double.Parse(txtBxModelStopTime.Text) != 0)
             {

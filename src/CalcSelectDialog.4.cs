@@ -158,11 +158,9 @@ namespace WinStart
         /// <param name="e"></param>
         private void txtBxStartsPerHr_Validating(object sender, CancelEventArgs e)
         {
-            // Every Validating handler follows the same pattern. The text must parse as a number
-            // within the product's min..max range. On success it is stored as the last good value,
-            // and on failure a warning is shown and the last good text is restored.
-            // ValidateNumericText accepts decimals, but int.Parse then rejects them, so a
-            // fractional entry such as "2.5" throws instead of showing the warning.
+            // Every Validating handler follows the same pattern. The text must parse as a whole
+            // number within the product's min..max range. On success it is stored as the last good
+            // value, and on failure a warning is shown and the last good text is restored.
             Boolean isValid = ValidateNumericText(txtBxStartsPerHr.Text);
             int value;
             int min = product.MaxFLCDialogValues.StartsPerHour.Min;
@@ -526,8 +524,8 @@ namespace WinStart
         /// <param name="e"></param>
         private void txtBxModelFLC_Validating(object sender, CancelEventArgs e)
         {
-            Boolean isValid = ValidateNumericText(txtBxModelFLC.Text);
             double value;
+            Boolean isValid = double.TryParse(txtBxModelFLC.Text, out value);
             int min = product.SelectModelDialogValues.MotorFLC.Min;
             int max = product.SelectModelDialogValues.MotorFLC.Max;
 
@@ -966,10 +964,10 @@ namespace WinStart
         private bool ValidateNumericText(string value)
         {
             Boolean isValid;
-            double result;
-            // Uses the current culture, so "1,5" parses in a comma-decimal culture and fails in a
-            // dot-decimal culture. An empty string fails.
-            isValid = double.TryParse(value, out result);
+            int result;
+            // Accepts a whole number only, as int.Parse reads it afterwards. An empty string or a
+            // fraction such as "2.5" fails.
+            isValid = int.TryParse(value, out result);
             return isValid;
         }
 
@@ -1149,8 +1147,7 @@ namespace WinStart
                 txtClipBoardFilePath2 = txtFilePath + "/WinStartClipboardSelectModel.txt";
 
 
-                // Unlike the Copy handler, only "FLC" is matched here, not "FLA".
-                if (tabText.Contains("FLC"))
+                if (tabText.Contains("FLC") || tabText.Contains("FLA"))
                 {
                     if (!File.Exists(txtClipBoardFilePath1))
                     {

@@ -52,13 +52,12 @@ namespace WinStart
                 inline_flc = double.Parse(txtBxModelFLC.Text, provider);
                 app_timereference = 0;
                 // The inline FLC picks which of four current bands of application values to use:
-                // below 60 A, 60–199 A, 200–584 A, above 584 A. Values between 199 and 200 or 584
-                // exactly fall through to index 0 unless covered.
+                // below 60 A, 60–199 A, 200–584 A, above 584 A.
                 if (inline_flc < 60.0)
                 {
                     app_timereference = ApplicationRecord.APP_VALUES_60A;
                 }
-                else if (inline_flc >= 60.0 && inline_flc <= 199.0)
+                else if (inline_flc >= 60.0 && inline_flc < 200.0)
                 {
                     app_timereference = ApplicationRecord.APP_VALUES_60_199A;
                 }
@@ -108,10 +107,9 @@ namespace WinStart
                 // time, so the current stop time is kept.
                 if (app_record.StopTimeValues[app_timereference] > -1)
                 {
-                    // In this tab the new stop time is validated but not written into the box,
-                    // unlike the max FLC tab.
                     if (txtBxModelStopTime.Text != app_record.StopTimeValues[app_timereference].ToString())
                     {
+                        txtBxModelStopTime.Text = app_record.StopTimeValues[app_timereference].ToString();
                         ValidateTextBox(txtBxModelStopTime);
 
                         if (checkModelStopTimeApplication == false)
@@ -199,7 +197,7 @@ namespace WinStart
                 {
                     app_timereference = ApplicationRecord.APP_VALUES_60A;
                 }
-                else if (inline_flc >= 60.0 && inline_flc <= 199.0)
+                else if (inline_flc >= 60.0 && inline_flc < 200.0)
                 {
                     app_timereference = ApplicationRecord.APP_VALUES_60_199A;
                 }

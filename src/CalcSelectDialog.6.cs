@@ -130,14 +130,14 @@ namespace WinStart
         }
 
         /// <summary>
-        /// For that distributor, every key press starts a model search, which includes the press
-        /// that is still being typed.
+        /// For that distributor, every key press starts a model search, posted so that it runs
+        /// once the typed character is in the text.
         /// </summary>
         private void TextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (distributor.DistributorName.Contains("Minozo"))
             {
-                btnFindModel.PerformClick();
+                BeginInvoke(new Action(btnFindModel.PerformClick));
             }
         }
 
@@ -341,10 +341,10 @@ namespace WinStart
             {
 
                     WinStartMessage.ShowWarning(FileManager.GetString("dlg_invalid_params") + Environment.NewLine + FileManager.GetString("dlg_starts_perhour_change"));
-                    // Starts per hour is capped at the whole number of cycles that fit, minus one.
-                    // For example, a 15 s cycle gives 3600 / 15 = 240, which becomes 239. The
-                    // capped value is written back to the box so the user sees it.
-                    num2 = (int)((3600) / (num3 + num10));
+                    // Starts per hour is capped at the largest rate that leaves more than one
+                    // second per start. For example, a 15 s cycle gives 3600 / 16 = 225, which
+                    // becomes 224. The capped value is written back to the box so the user sees it.
+                    num2 = (int)Math.Ceiling(3600 / (num3 + num10 + 1));
                     int maxflc2 = (int)(num3 + num10);
                     num12 = num2;
                     num12 = num12 - 1;
@@ -509,7 +509,7 @@ namespace WinStart
             rbtnACControlled.Checked = true;          //SCRPT-591
 
             // An empty voltage stops the search here and hides any earlier result. A non-empty but
-            // non-numeric value still reaches Convert.ToInt32 below and throws.
+            // non-numeric value gets the range message below.
             if (string.IsNullOrEmpty(txtLineVoltage.Text))
             {
                     System.Windows.Forms.MessageBox.Show(FileManager.GetString("dlg_invalid_line_voltage"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -653,13 +653,13 @@ namespace WinStart
                 iLVmax = product.SelectModelDialogValues.LineVoltage.Max;
                 // The range is inclusive at both ends, and the limits come from the product's
                 // Select Model settings.
-                if (System.Convert.ToInt32(txtLineVoltage.Text) >= iLVmin && System.Convert.ToInt32(txtLineVoltage.Text) <= iLVmax)
+                if (int.TryParse(txtLineVoltage.Text, out int lineVoltage) && lineVoltage >= iLVmin && lineVoltage <= iLVmax)
                 {
                     // The factor from calc_max_line_voltage depends on altitude. It is multiplied
                     // by the line voltage before the class thresholds are compared.
                     maxLineV = this.calc_max_line_voltage(this.txtBxModelAltitude.Text);
 
-                    power = System.Convert.ToInt32(txtLineVoltage.Text);
+                    power = lineVoltage;
 
                     int five2FiveMinRatedLV = 0;
 
@@ -817,7 +817,7 @@ namespace WinStart
                 modelMatrix[2] = new string[7];
                 modelMatrix[2][1] = "S711-34012";
                 modelMatrix[2][2] = "EP-401515";
-                modelMatrix[2][3] = "EP-401529";
+                modelMatrix[2][3] = "EP-401532";
 
                 // Columns 2 and 3 hold the EU AC and DC numbers, and columns 4 and 5 the US order
                 // and catalogue numbers. Column 1 is the model name that the result is matched

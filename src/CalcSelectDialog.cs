@@ -222,14 +222,13 @@ namespace WinStart
 				// create new list of applications according to sorted translation list
 				applications = new List<ApplicationRecord>();
 
-				// Records are matched back by translated name, so two applications with the same
-				// translation are both added for each matching name. The list then holds more
-				// records than the combo box has entries, and indexes into it no longer line up.
+				// Records are matched back by translated name. Each record is added once, so two
+				// applications with the same translation still line up with the combo box entries.
 				foreach (string name in unsortedList)
 				{
 					foreach (ApplicationRecord application in selectedProduct.Applications)
 					{
-						if (application.NameTranslations[cultureIndex] == name)
+						if (application.NameTranslations[cultureIndex] == name && !applications.Contains(application))
 						{
 							applications.Add(application);
 						}
@@ -652,6 +651,7 @@ namespace WinStart
 					// folder.
 					watcher.Path = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\WizardMotor";
 					watcher.NotifyFilter = NotifyFilters.LastWrite;
+					watcher.SynchronizingObject = this;
 					watcher.Changed += new FileSystemEventHandler(WizardPrmChanged);
 					watcher.Filter = "Validation.prm";
 					watcher.EnableRaisingEvents = true;
@@ -661,9 +661,8 @@ namespace WinStart
 		}
 		
 		/// <summary>
-		/// Called on a FileSystemWatcher thread with no SynchronizingObject set, so the control
-		/// updates below run off the UI thread. One save can raise Changed more than once, which
-		/// repeats the whole read and model search.
+		/// Called on the UI thread, as the watcher's SynchronizingObject is this form. One save can
+		/// raise Changed more than once, which repeats the whole read and model search.
 		/// </summary>
 		private void WizardPrmChanged(object sender, FileSystemEventArgs e)
 		{

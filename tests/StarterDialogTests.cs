@@ -77,6 +77,25 @@ namespace WinStart.Tests
                 Ui.Find<CheckBox>(dialog, "chkBxInsideDelta").Checked = true;
                 Assert.Equal("N/A", Ui.Find<Label>(dialog, "lblInlineFLCResult").Text);
                 Assert.True(Number(dialog, "lblInsideDeltaFLC") > 1.4 * flc);
+                // Inside delta, the power follows this run's result, as it does inline.
+                Enter(dialog, "txtBxStartCurrent", "350");
+                double power = Number(dialog, "lblPowerResult");
+                Ui.Find<CheckBox>(dialog, "chkBxInsideDelta").Checked = false;
+                Assert.InRange(Number(dialog, "lblPowerResult"), power - 1, power + 1);
+            }
+        }
+
+        [Fact]
+        public void MaxFlcLimitsFollowTheMaxFlcTabAltitude()
+        {
+            using (CalcSelectDialog dialog = Open("Basic", null, p => p.ModelList[0].busbar_carry_limit_externally_bypass = 10))
+            {
+                Assert.Equal("10.0", Ui.Find<Label>(dialog, "lblInlineFLCResult").Text);
+                Ui.Find<TextBox>(dialog, "txtBxModelAltitude").Text = "3000";
+                Enter(dialog, "txtBxStartCurrent", "400");
+                Assert.Equal("10.0", Ui.Find<Label>(dialog, "lblInlineFLCResult").Text);
+                Enter(dialog, "txtBxAltitude", "3000");
+                Assert.True(Number(dialog, "lblInlineFLCResult") < 10);
             }
         }
 
@@ -87,6 +106,7 @@ namespace WinStart.Tests
             {
                 SelectTab(dialog, "tabCalcMaxFLC");
                 Assert.Contains("1 ", Assert.Single(Enter(dialog, "txtBxStartsPerHr", "999")));
+                Assert.Single(Enter(dialog, "txtBxStartsPerHr", "2.5"));
                 Assert.Equal("10", Ui.Find<TextBox>(dialog, "txtBxStartsPerHr").Text);
                 Assert.Single(Enter(dialog, "txtBxAmbTemp", "hot"));
                 Assert.Equal("40", Ui.Find<TextBox>(dialog, "txtBxAmbTemp").Text);
@@ -94,6 +114,14 @@ namespace WinStart.Tests
                 Assert.Equal(2, Enter(dialog, "txtBxStartTime", "60").Count);
                 Assert.Equal("59", Ui.Find<TextBox>(dialog, "txtBxStartsPerHr").Text);
                 Assert.NotEqual("50", Ui.Find<TextBox>(dialog, "txtBxDutyCycle").Text);
+                // The corrected duty gives the result that typing it gives.
+                string flc = Ui.Find<Label>(dialog, "lblInlineFLCResult").Text;
+                Assert.Empty(Enter(dialog, "txtBxStartsPerHr", "59"));
+                Assert.Equal(flc, Ui.Find<Label>(dialog, "lblInlineFLCResult").Text);
+                // 60 starts of 59 s leave one second a start: 59 is the largest rate that fits.
+                Enter(dialog, "txtBxStartTime", "59");
+                Enter(dialog, "txtBxStartsPerHr", "60");
+                Assert.Equal("59", Ui.Find<TextBox>(dialog, "txtBxStartsPerHr").Text);
             }
         }
 
@@ -111,6 +139,13 @@ namespace WinStart.Tests
                 Search(dialog, "1900");
                 Assert.Equal(FileManager.GetString("dlg_no_model"), Ui.Find<Label>(dialog, "lblModelResult").Text);
                 Assert.Equal("------", Ui.Find<TextBox>(dialog, "txtPowerDissipatedSetFLC").Text);
+                Assert.Empty(Search(dialog, "130.5"));
+                Assert.Equal("MVI-0145", Ui.Find<Label>(dialog, "lblModelResult").Text);
+                // Pump stops in 20 s above 584 A and in 15 s for the Max FLC tab's 45 A model.
+                Ui.Find<TextBox>(dialog, "txtBxModelFLC").Text = "1900";
+                Enter(dialog, "txtBxStopTime", "15");
+                Ui.AnswerMessageBoxes(() => Ui.Find<ComboBox>(dialog, "comboBoxApplications").SelectedItem = "Pump");
+                Assert.Equal("20", Ui.Find<TextBox>(dialog, "txtBxModelStopTime").Text);
             }
         }
 
@@ -121,6 +156,7 @@ namespace WinStart.Tests
             {
                 Assert.Contains("[min]", Assert.Single(Search(dialog, "50", "")));
                 Assert.Contains("200", Assert.Single(Search(dialog, "50", "100")));
+                Assert.Contains("200", Assert.Single(Search(dialog, "50", "4.5")));
                 Assert.False(Ui.Find<Label>(dialog, "lblModelResult").Visible);
             }
         }
@@ -131,11 +167,14 @@ namespace WinStart.Tests
             using (CalcSelectDialog dialog = Open("Basic"))
             {
                 SelectTab(dialog, "tabCalcMaxFLC");
+                Ui.Find<CheckBox>(dialog, "chkBxStopType").Checked = true;
                 Ui.AnswerMessageBoxes(() => Ui.Find<Button>(dialog, "btnCopy").PerformClick());
                 Assert.Contains("Starter model: MVB-0023", Ui.ClipboardText("Starter model: MVB-0023"));
+                Assert.DoesNotContain("Stop time", Ui.ClipboardText("Starter model: MVB-0023"));
                 Search(dialog, "30");
                 Ui.AnswerMessageBoxes(() => Ui.Find<Button>(dialog, "btnCopy").PerformClick());
                 Assert.Contains("Motor FLC: 30 A", Ui.ClipboardText("Motor FLC: 30 A"));
+                Assert.Contains("Stop time: 0 s", Ui.ClipboardText("Motor FLC: 30 A"));
                 Assert.Contains("Starter model: MVB-00", Ui.ClipboardText("Motor FLC: 30 A"));
             }
         }
@@ -167,6 +206,7 @@ namespace WinStart.Tests
             {
                 p.ProductName = "DorroTor S711 [S711]";
                 p.ModelList[3].ModelName = "S711-34210";
+                p.ModelList[0].ModelName = "S711-34012";
             }))
             {
                 Search(dialog, "200");
@@ -174,6 +214,8 @@ namespace WinStart.Tests
                 Assert.Equal("EP-401526", Ui.Find<Label>(dialog, "lblS711PartNumberListEUAC").Text);
                 Ui.AnswerMessageBoxes(() => Ui.Find<Button>(dialog, "btnCopySelectedPartNo").PerformClick());
                 Assert.Equal("EP-401526", Ui.ClipboardText("EP-401526"));
+                Search(dialog, "10");
+                Assert.Equal("EP-401532", Ui.Find<Label>(dialog, "lblS711PartNumberListEUDC").Text);
             }
         }
 
