@@ -135,12 +135,14 @@ namespace WinStart
 
                             // Load the form.
                             this.InitializeComponent();
-                            // Splash properties are set from this thread while the splash is owned
-                            // by the background thread. This setting turns off the cross-thread
-                            // check that would otherwise throw.
+                            // Splash properties only store values that the splash's own timer
+                            // applies on its thread. Splash stays null until that thread has made it.
                             Form.CheckForIllegalCrossThreadCalls = false;
-                            Splash.StatusText = string.Format(@"{0}...", loadingProdData);
-                            Splash.ProgressRate = 60;
+                            if (Splash != null)
+                            {
+                                Splash.StatusText = string.Format(@"{0}...", loadingProdData);
+                                Splash.ProgressRate = 60;
+                            }
 
                             Thread.Sleep(1500);
 
@@ -157,8 +159,11 @@ namespace WinStart
 
                             }
 
-                            Splash.ProgressRate = 80;
-                            Splash.StatusText = string.Format(@"{0}...", loadingUserInterface);
+                            if (Splash != null)
+                            {
+                                Splash.ProgressRate = 80;
+                                Splash.StatusText = string.Format(@"{0}...", loadingUserInterface);
+                            }
 
                             // If the distributor data is available, show it.
                             // Otherwise, show the default WinStart branding.
@@ -209,7 +214,7 @@ namespace WinStart
                             int attempt = 0;
                             // Waits for the splash progress to reach 100, but gives up after 50
                             // tries of 100 ms, about 5 seconds.
-                            while (this.Splash.ProgressPosition < 100)
+                            while (this.Splash != null && this.Splash.ProgressPosition < 100)
                             {
                                 attempt++;
 
@@ -236,9 +241,9 @@ namespace WinStart
                 }
                 else
                 {
-                    // Without a database the application is asked to exit. CleanExit5 is still
-                    // set, so the form is not disposed here.
-                    Application.Exit();
+                    // Without a database the program ends here, as on invalid product data;
+                    // Application.Exit would do nothing before the message loop runs.
+                    Environment.Exit(0);
                     CleanExit5 = true;
                 }
 		   } finally { if (!CleanExit5) base.Dispose(true);}
@@ -554,7 +559,7 @@ namespace WinStart
                 // match, the last one wins.
                 foreach (string s in myfileList)
                 {
-                    if (s.Contains(HelpCulture.Name))
+                    if (System.IO.Path.GetFileName(s).Contains(HelpCulture.Name))
                     {
                         helpFileToUse = s;
                     }
@@ -563,7 +568,7 @@ namespace WinStart
                 {
                     foreach (string s in myfileList)
                     {
-                        if (s.Contains(HelpCulture.TwoLetterISOLanguageName))
+                        if (System.IO.Path.GetFileName(s).Contains(HelpCulture.TwoLetterISOLanguageName))
                         {
                             helpFileToUse = s;
                         }
@@ -711,12 +716,12 @@ namespace WinStart
             url = this.linkLabelWeb.Text;
             // The label holds a bare address. Without a scheme, Process.Start would treat it as a
             // file to open instead of a web page.
-            if (!url.StartsWith("http://"))
+            if (!url.StartsWith("http://") && !url.StartsWith("https://"))
             {
                 url = "http://" + url;
             }
 
-            if (url.StartsWith("http://"))
+            if (url.StartsWith("http://") || url.StartsWith("https://"))
             {
                 // Mono does not open an address by itself: there xdg-open is asked to.
                 bool unix = Environment.OSVersion.Platform == PlatformID.Unix;
@@ -918,16 +923,15 @@ namespace WinStart
                     lblToolTipMessage.Text = wording;
                 }
 
-                int numof = wording.Length;
+                int numof = lblToolTipMessage.Text.Length;
 
                 // Text up to 45 characters fits on one auto-sized line. Longer text gets a fixed
                 // 277 px width and a height of 13 px per estimated line.
                 if (numof > 45)
                 {
                     // Integer arithmetic makes this a percentage of one 45-character line. For 100
-                    // characters: 100*100/45 = 222, then 2.22, truncated to 2. Because the
-                    // percentage always exceeds the truncated count, two lines are added, giving 4
-                    // lines and 13*4 = 52 px of height.
+                    // characters: 100*100/45 = 222, then 2.22, truncated to 2. A part line left
+                    // over adds two lines, giving 4 lines and 13*4 = 52 px of height.
                     double amscount = numof * 100 / 45;
                     double amscount2 = (amscount / 100);
                     double amscount3 = Math.Truncate(amscount2);
@@ -936,7 +940,7 @@ namespace WinStart
 
 
 
-                    if (amscount > amscount3)
+                    if (amscount2 > amscount3)
                     {
                         amscount3 += 2;
                     }
@@ -1023,6 +1027,7 @@ namespace WinStart
             else
             {
                 this.CalcSelectDlg.ShowDialog();
+                this.CalcSelectDlg.Dispose();
 
             }
         }
@@ -1063,6 +1068,7 @@ namespace WinStart
                 // current-user hive no admin rights are needed.
                 RegistryKey yx1 = Registry.CurrentUser.CreateSubKey("Software\\Dallatia");
                 yx1.SetValue("App", "ModelFinder");
+                yx1.Close();
                 try
                 {
                 }
