@@ -402,17 +402,6 @@ namespace WinStart
             s_ratio = (s_current) / 100;
             calc_fail = false;
             d_rthha = 0;
-            // With a non-zero stop time the off period per cycle is split in two. Example: 10
-            // starts/h, 20 s start, 10 s stop gives (3600 - 300) / 20 = 165 s; without a stop
-            // phase, 10 starts and 20 s gives (3600 - 200) / 10 = 340 s.
-            if (txtBxModelStopTime.Enabled == true && double.Parse(this.txtBxModelStopTime.Text) != 0.0)
-            {
-                d_rthha = (3600 - (i_start_freq * (s_time + AHstep))) / (i_start_freq * 2.0);
-            }
-            else
-            {
-                d_rthha = (3600 - (i_start_freq * s_time)) / (i_start_freq);
-            }
             // The operating time per hour must leave room for cooling; if starts times cycle
             // length reach 3600 s the duty cannot fit in an hour.
             if ((i_start_freq * (s_time + AHstep)) >= 3600.0)
@@ -426,15 +415,12 @@ namespace WinStart
             {
                 calc_fail = true;
             }
-            // The start frequency is lowered to one below what fits in an hour. Example: a 35 s
-            // cycle gives 3600 / 35 = 102, then 101. A zero start plus stop time would divide by
-            // zero here.
+            // The start frequency is lowered to the largest that leaves more than one second per
+            // start. Example: a 35 s cycle gives 3600 / 36 = 100, then 99.
             if (calc_fail)
             {
                 WinStartMessage.ShowWarning(FileManager.GetString("dlg_invalid_params") + Environment.NewLine + FileManager.GetString("dlg_starts_perhour_change"));
-                // The integer cast truncates, so the reduced value is always strictly below the
-                // limit that triggered the failure.
-                i_start_freq = (int)(3600.0 / (s_time + AHstep));
+                i_start_freq = (int)Math.Ceiling(3600.0 / (s_time + AHstep + 1));
                 cycle_time = (int)(s_time + AHstep);
                 i_start_freq = i_start_freq - 1;
                 reduced_start_freq = i_start_freq;
@@ -442,6 +428,17 @@ namespace WinStart
                 // call further down reads starts per hour from this text box again, not from
                 // i_start_freq.
                 this.txtBxModelStartsPerHr.Text = reduced_start_freq.ToString();
+            }
+            // With a non-zero stop time the off period per cycle is split in two. Example: 10
+            // starts/h, 20 s start, 10 s stop gives (3600 - 300) / 20 = 165 s; without a stop
+            // phase, 10 starts and 20 s gives (3600 - 200) / 10 = 340 s.
+            if (txtBxModelStopTime.Enabled == true && double.Parse(this.txtBxModelStopTime.Text) != 0.0)
+            {
+                d_rthha = (3600 - (i_start_freq * (s_time + AHstep))) / (i_start_freq * 2.0);
+            }
+            else
+            {
+                d_rthha = (3600 - (i_start_freq * s_time)) / (i_start_freq);
             }
             global_model_name_list = new List<string>();
             global_model_name_list = GlobalModelNameList;
@@ -563,14 +560,6 @@ namespace WinStart
             s_ratio = (s_current) / 100;
             calc_fail = false;
             d_rthha = 0;
-            if (txtBxModelStopTime.Enabled == true && double.Parse(this.txtBxModelStopTime.Text) != 0.0)
-            {
-                d_rthha = (3600 - (i_start_freq * (s_time + AHstep))) / (i_start_freq * 2.0);
-            }
-            else
-            {
-                d_rthha = (3600 - (i_start_freq * s_time)) / (i_start_freq);
-            }
             if ((i_start_freq * (s_time + AHstep)) >= 3600.0)
             {
                 calc_fail = true;
@@ -582,11 +571,19 @@ namespace WinStart
             if (calc_fail)
             {
                 WinStartMessage.ShowWarning(FileManager.GetString("dlg_invalid_params") + Environment.NewLine + FileManager.GetString("dlg_starts_perhour_change"));
-                i_start_freq = (int)(3600.0 / (s_time + AHstep));
+                i_start_freq = (int)Math.Ceiling(3600.0 / (s_time + AHstep + 1));
                 cycle_time = (int)(s_time + AHstep);
                 i_start_freq = i_start_freq - 1;
                 reduced_start_freq = i_start_freq;
                 this.txtBxModelStartsPerHr.Text = reduced_start_freq.ToString();
+            }
+            if (txtBxModelStopTime.Enabled == true && double.Parse(this.txtBxModelStopTime.Text) != 0.0)
+            {
+                d_rthha = (3600 - (i_start_freq * (s_time + AHstep))) / (i_start_freq * 2.0);
+            }
+            else
+            {
+                d_rthha = (3600 - (i_start_freq * s_time)) / (i_start_freq);
             }
             if (tabCntrlStarter.SelectedTab == tabCalcMaxFLC)
                 usermode = 0;

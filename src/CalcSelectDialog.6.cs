@@ -304,24 +304,6 @@ namespace WinStart
             double startRatio = num5 / 100;
             check = false;
             tidle = 0;
-            // Idle time per gap, in seconds. With a soft stop, the idle time left in the hour is
-            // split in two per start. For example, 10 starts, 10 s start and 5 s stop give (3600 -
-            // 150) / 20 = 172.5 s.
-            if ((txtBxModelStopTime.Enabled  == flag) && double.Parse(txtBxModelStopTime.Text) != 0)
-            {
-                
-                tidle = ((3600 - (num2 * (num3 + num10))) / (num2 * 2));
-                
-            }
-            else
-            {
-                // Without a soft stop there is one gap per start. For example, 10 starts of 10 s
-                // give (3600 - 100) / 10 = 350 s.
-                tidle = ((3600 - (num2 * num3)) / num2);
-            }
-
-            
-            
             // The duty is flagged when starting and stopping fill the whole hour. For example, 240
             // starts of 15 s give exactly 3600 s.
             if ((num2 * (num3 + num10)) >= 3600)
@@ -351,6 +333,22 @@ namespace WinStart
                     num2 = num12;
                     txtBxModelStartsPerHr.Text = num2.ToString();
                 
+            }
+
+            // Idle time per gap, in seconds. With a soft stop, the idle time left in the hour is
+            // split in two per start. For example, 10 starts, 10 s start and 5 s stop give (3600 -
+            // 150) / 20 = 172.5 s.
+            if ((txtBxModelStopTime.Enabled  == flag) && double.Parse(txtBxModelStopTime.Text) != 0)
+            {
+                
+                tidle = ((3600 - (num2 * (num3 + num10))) / (num2 * 2));
+                
+            }
+            else
+            {
+                // Without a soft stop there is one gap per start. For example, 10 starts of 10 s
+                // give (3600 - 100) / 10 = 350 s.
+                tidle = ((3600 - (num2 * num3)) / num2);
             }
 
             List<string> modelNamesList = new List<string>();

@@ -158,6 +158,11 @@ namespace WinStart.Tests
                 Assert.Contains("200", Assert.Single(Search(dialog, "50", "100")));
                 Assert.Contains("200", Assert.Single(Search(dialog, "50", "4.5")));
                 Assert.False(Ui.Find<Label>(dialog, "lblModelResult").Visible);
+                // 60 starts of 59 s leave one second a start: 59 is the largest rate that fits.
+                Ui.Find<TextBox>(dialog, "txtBxModelStartTime").Text = "59";
+                Ui.Find<TextBox>(dialog, "txtBxModelStartsPerHr").Text = "60";
+                Search(dialog, "50");
+                Assert.Equal("59", Ui.Find<TextBox>(dialog, "txtBxModelStartsPerHr").Text);
             }
         }
 
