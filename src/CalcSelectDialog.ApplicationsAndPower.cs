@@ -131,11 +131,9 @@ namespace WinStart
             string[] separatorCommaCountries = null;
             int i;
             string decimalSeparator;
-            string[] cultureNames;
-            string cultureName;
+            string countryCode;
 
-            cultureNames = null;
-            cultureName = null;
+            countryCode = null;
             decimalSeparator = null;
 
             separatorCommaCountries = new string[66]{"FR", "RU", "DE", "AL", "DZ", "AD", "AO", "AR", "AM", "AT", "AZ", "BY", "BE",
@@ -144,14 +142,12 @@ namespace WinStart
             "MN", "MA", "MZ", "NL", "NO", "PY", "PE", "PL", "PT", "RO", "CS", "SK", "SI", "SE", "CH" , 
             "TN","TR","TM","UA","UY","UZ","VE","VN"};
 
-            cultureNames = separatorCommaCountries;
-
-            for (i = 0; i < cultureNames.Length; i++)
+            for (i = 0; i < separatorCommaCountries.Length; i++)
             {
-                cultureName = cultureNames[i];
+                countryCode = separatorCommaCountries[i];
 
                 // Check if the culture name contains a comma separator country code
-                if (CultureInfo.CurrentCulture.Name.Contains(cultureName))
+                if (CultureInfo.CurrentCulture.Name.Contains(countryCode))
                 {
                     decimalSeparator = ",";
 
@@ -313,21 +309,17 @@ namespace WinStart
             bool calc_fail = false;
             double start_flc;
             List<string> global_model_name_list = null;
-            double power_perdissipated;
             double s_time;
             double st_time;
             double s_ratio;
             double s_current;
-            double s_sfactor;
             double amb_temp;
-            double d_rthha;
-            double AHstep;
+            double timeBetweenEvents;
             double altitude;
-            double d_tambout;
 
             // A result label longer than 14 characters is treated as a message rather than a model
             // name, so the first model is used and the power box shows dashes further down.
-            if (lblModelResult.Text.ToString().Length > 14)
+            if (lblModelResult.Text.Length > 14)
             {
                 this.cmbSelectModelName.SelectedIndex = 0;
             }
@@ -361,11 +353,8 @@ namespace WinStart
             }
             i_start_freq = int.Parse(this.txtBxModelStartsPerHr.Text);
             int usermode = 0;
-            double d_rthjc;
+            double selectModelPower;
             int dc;
-            int reduced_start_freq;
-            int cycle_time;
-            double model_rthha;
             int duty_cycle = int.Parse(this.txtBxDutyCycle.Text);
             // The duty cycle only counts when its box is enabled; it is still parsed first, so the
             // box must hold an integer even when disabled.
@@ -396,22 +385,19 @@ namespace WinStart
             {
                 st_time = 0.0;
             }
-            AHstep = st_time;
-            model_rthha = p_model.rthha;
-            double ra = p_model.adjust_ratio;
             s_ratio = (s_current) / 100;
             calc_fail = false;
-            d_rthha = 0;
+            timeBetweenEvents = 0;
             // The operating time per hour must leave room for cooling; if starts times cycle
             // length reach 3600 s the duty cannot fit in an hour.
-            if ((i_start_freq * (s_time + AHstep)) >= 3600.0)
+            if ((i_start_freq * (s_time + st_time)) >= 3600.0)
             {
                 calc_fail = true;
             }
             // Also fails when the time left over in the hour is no more than one second per start.
             // Example: 100 starts with 35 s cycles leaves 100 s, which equals the start count and
             // fails.
-            if ((3600.0 - ((s_time + AHstep) * i_start_freq)) <= i_start_freq)
+            if ((3600.0 - ((s_time + st_time) * i_start_freq)) <= i_start_freq)
             {
                 calc_fail = true;
             }
@@ -420,27 +406,24 @@ namespace WinStart
             if (calc_fail)
             {
                 WinStartMessage.ShowWarning(FileManager.GetString("dlg_invalid_params") + Environment.NewLine + FileManager.GetString("dlg_starts_perhour_change"));
-                i_start_freq = (int)Math.Ceiling(3600.0 / (s_time + AHstep + 1));
-                cycle_time = (int)(s_time + AHstep);
+                i_start_freq = (int)Math.Ceiling(3600.0 / (s_time + st_time + 1));
                 i_start_freq = i_start_freq - 1;
-                reduced_start_freq = i_start_freq;
                 // Writing the reduced value back to the text box matters because the calculator
                 // call further down reads starts per hour from this text box again, not from
                 // i_start_freq.
-                this.txtBxModelStartsPerHr.Text = reduced_start_freq.ToString();
+                this.txtBxModelStartsPerHr.Text = i_start_freq.ToString();
             }
             // With a non-zero stop time the off period per cycle is split in two. Example: 10
             // starts/h, 20 s start, 10 s stop gives (3600 - 300) / 20 = 165 s; without a stop
             // phase, 10 starts and 20 s gives (3600 - 200) / 10 = 340 s.
             if (txtBxModelStopTime.Enabled == true && double.Parse(this.txtBxModelStopTime.Text) != 0.0)
             {
-                d_rthha = (3600 - (i_start_freq * (s_time + AHstep))) / (i_start_freq * 2.0);
+                timeBetweenEvents = (3600 - (i_start_freq * (s_time + st_time))) / (i_start_freq * 2.0);
             }
             else
             {
-                d_rthha = (3600 - (i_start_freq * s_time)) / (i_start_freq);
+                timeBetweenEvents = (3600 - (i_start_freq * s_time)) / (i_start_freq);
             }
-            global_model_name_list = new List<string>();
             global_model_name_list = GlobalModelNameList;
             // usermode tells the calculator which tab is active: 0 for the max FLC tab, 1 for
             // model selection; it stays 0 on any other tab.
@@ -457,24 +440,23 @@ namespace WinStart
             flcCalculator.StartTime = s_time;
             flcCalculator.StopTime = st_time;
 
-            d_tambout = double.Parse(txtBxModelFLC.Text);
             // The return value is not used; the displayed power comes from PowerResultSelectModel,
             // which this call is expected to set.
-            power_perdissipated = flcCalculator.calc_max_flc_lv2012(p_model.ref_power, s_time, st_time, d_rthha, s_current / 100, p_model.stop_scale_factor, amb_temp, p_model.rthjc, p_model.cthjc, p_model.rthch, p_model.cthch, p_model.rthha, p_model.cthha, p_model.vto, p_model.rt, p_model.tj, p_model.adjust_ratio, p_model.dtlimit, p_model.dtjmax, 0.0, 0.0, d_inlineflc, true, lblModelResult.Text, start_flc, System.Convert.ToInt32(txtBxModelStartsPerHr.Text), usermode, global_model_name_list, dc, p_model.rjc1, p_model.rjc2, p_model.rjc3, p_model.rjc4, p_model.rjc5, p_model.cjc1, p_model.cjc2, p_model.cjc3, p_model.cjc4, p_model.cjc5, p_model.prcnt100_60c_busbar_carry_limit);
+            flcCalculator.calc_max_flc_lv2012(p_model.ref_power, s_time, st_time, timeBetweenEvents, s_current / 100, p_model.stop_scale_factor, amb_temp, p_model.rthjc, p_model.cthjc, p_model.rthch, p_model.cthch, p_model.rthha, p_model.cthha, p_model.vto, p_model.rt, p_model.tj, p_model.adjust_ratio, p_model.dtlimit, p_model.dtjmax, 0.0, 0.0, d_inlineflc, true, lblModelResult.Text, start_flc, System.Convert.ToInt32(txtBxModelStartsPerHr.Text), usermode, global_model_name_list, dc, p_model.rjc1, p_model.rjc2, p_model.rjc3, p_model.rjc4, p_model.rjc5, p_model.cjc1, p_model.cjc2, p_model.cjc3, p_model.cjc4, p_model.cjc5, p_model.prcnt100_60c_busbar_carry_limit);
 
 
-            s_sfactor = flcCalculator.PowerResultSelectModel;
-            txtPowerDissipatedSetFLC.Text = s_sfactor.ToString("F1");
+            selectModelPower = flcCalculator.PowerResultSelectModel;
+            txtPowerDissipatedSetFLC.Text = selectModelPower.ToString("F1");
             // This overwrites the value written just above, so the label length decides what is
             // finally shown.
-            if (lblModelResult.Text.ToString().Length > 14)
+            if (lblModelResult.Text.Length > 14)
             {
                 txtPowerDissipatedSetFLC.Text = "------";
             }
             else
             {
-                d_rthjc = flcCalculator.PowerResultSelectModel;
-                txtPowerDissipatedSetFLC.Text = d_rthjc.ToString("F1");
+                selectModelPower = flcCalculator.PowerResultSelectModel;
+                txtPowerDissipatedSetFLC.Text = selectModelPower.ToString("F1");
             }
 
 
@@ -482,7 +464,7 @@ namespace WinStart
         }
 
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnCalculatePDSetFLC_Click(object sender, EventArgs e)
         {
             ModelRecord p_model = null;
             int i_start_freq;
@@ -490,23 +472,18 @@ namespace WinStart
             bool calc_fail = false;
             double start_flc;
             List<string> global_model_name_list = null;
-            double power_perdissipated;
             double s_time;
             double st_time;
             double s_ratio;
             double s_current;
             double amb_temp;
-            double d_rthha;
-            double AHstep;
+            double timeBetweenEvents;
             double altitude;
-            double d_rthjc;
+            double selectModelPower;
             int usermode = 0;
             int dc;
-            int reduced_start_freq;
-            int cycle_time;
-            string Star = null;
-            string InsideDelta = null;
-            string Solvotro = null;
+            string foundModelName = null;
+            string maxFLCModelName = null;
 
             // Get the record from the product file instance
             if (!cmbSelectModelName.Items.Contains(lblModelResult.Text))
@@ -552,44 +529,36 @@ namespace WinStart
             {
                 st_time = 0.0;
             }
-            //time reference to limit the value to that of stop time
-            AHstep = st_time;
-
-            double ra;
-            ra = p_model.adjust_ratio;
             s_ratio = (s_current) / 100;
             calc_fail = false;
-            d_rthha = 0;
-            if ((i_start_freq * (s_time + AHstep)) >= 3600.0)
+            timeBetweenEvents = 0;
+            if ((i_start_freq * (s_time + st_time)) >= 3600.0)
             {
                 calc_fail = true;
             }
-            if ((3600.0 - ((s_time + AHstep) * i_start_freq)) <= i_start_freq)
+            if ((3600.0 - ((s_time + st_time) * i_start_freq)) <= i_start_freq)
             {
                 calc_fail = true;
             }
             if (calc_fail)
             {
                 WinStartMessage.ShowWarning(FileManager.GetString("dlg_invalid_params") + Environment.NewLine + FileManager.GetString("dlg_starts_perhour_change"));
-                i_start_freq = (int)Math.Ceiling(3600.0 / (s_time + AHstep + 1));
-                cycle_time = (int)(s_time + AHstep);
+                i_start_freq = (int)Math.Ceiling(3600.0 / (s_time + st_time + 1));
                 i_start_freq = i_start_freq - 1;
-                reduced_start_freq = i_start_freq;
-                this.txtBxModelStartsPerHr.Text = reduced_start_freq.ToString();
+                this.txtBxModelStartsPerHr.Text = i_start_freq.ToString();
             }
             if (txtBxModelStopTime.Enabled == true && double.Parse(this.txtBxModelStopTime.Text) != 0.0)
             {
-                d_rthha = (3600 - (i_start_freq * (s_time + AHstep))) / (i_start_freq * 2.0);
+                timeBetweenEvents = (3600 - (i_start_freq * (s_time + st_time))) / (i_start_freq * 2.0);
             }
             else
             {
-                d_rthha = (3600 - (i_start_freq * s_time)) / (i_start_freq);
+                timeBetweenEvents = (3600 - (i_start_freq * s_time)) / (i_start_freq);
             }
             if (tabCntrlStarter.SelectedTab == tabCalcMaxFLC)
                 usermode = 0;
             else if (tabCntrlStarter.SelectedTab == tabSelectModel)
                 usermode = 1;
-            global_model_name_list = new List<string>();
             global_model_name_list = GlobalModelNameList;
             flcCalculator.StartFrequency = i_start_freq;
             flcCalculator.AmbientTemp = amb_temp;
@@ -600,14 +569,13 @@ namespace WinStart
             flcCalculator.StartTime = s_time;
             flcCalculator.StopTime = st_time;
 
-            Star = lblModelResult.Text;
-            InsideDelta = cmbBxStarterModel.Text;
-            Solvotro = "Obrerio";
+            foundModelName = lblModelResult.Text;
+            maxFLCModelName = cmbBxStarterModel.Text;
 
             // When the result matches the model chosen on the other tab, the inline FLC value
             // found there is reused as the start point; "N/A" becomes zero so the conversion does
             // not throw.
-            if (Star == InsideDelta)
+            if (foundModelName == maxFLCModelName)
             {
                 if (InlineFLCValue.Contains("N/A"))
                 {
@@ -620,25 +588,25 @@ namespace WinStart
                 start_flc = p_model.max_allowed_flc_from_limits;
             }
 
-            power_perdissipated = flcCalculator.calculatePowerDissipated(p_model.ref_power, s_time, st_time, d_rthha, s_current / 100, p_model.stop_scale_factor, amb_temp, p_model.rthjc, p_model.cthjc, p_model.rthch, p_model.cthch, p_model.rthha, p_model.cthha, p_model.vto, p_model.rt, p_model.tj, p_model.adjust_ratio, p_model.dtlimit, p_model.dtjmax, 0.0, 0.0, d_inlineflc, true, lblModelResult.Text, start_flc, System.Convert.ToInt32(txtBxModelStartsPerHr.Text), usermode, global_model_name_list, dc);
+            flcCalculator.calculatePowerDissipated(p_model.ref_power, s_time, st_time, timeBetweenEvents, s_current / 100, p_model.stop_scale_factor, amb_temp, p_model.rthjc, p_model.cthjc, p_model.rthch, p_model.cthch, p_model.rthha, p_model.cthha, p_model.vto, p_model.rt, p_model.tj, p_model.adjust_ratio, p_model.dtlimit, p_model.dtjmax, 0.0, 0.0, d_inlineflc, true, lblModelResult.Text, start_flc, System.Convert.ToInt32(txtBxModelStartsPerHr.Text), usermode, global_model_name_list, dc);
 
-            if (lblModelResult.Text.ToString().Length > 14)
+            if (lblModelResult.Text.Length > 14)
             {
                 txtPowerDissipatedSetFLC.Text = "------";
             }
             else
             {
-                d_rthjc = flcCalculator.PowerResultSelectModel;
-                txtPowerDissipatedSetFLC.Text = d_rthjc.ToString("F1");
+                selectModelPower = flcCalculator.PowerResultSelectModel;
+                txtPowerDissipatedSetFLC.Text = selectModelPower.ToString("F1");
             }
 
         }
         private void CalcSelectDialog_Load(object sender, EventArgs e)
         {
-            string sectionString = null;
+            string folderPath = null;
             string fileName = null;
             StreamReader r = null;
-            string section = null;
+            string header = null;
             string data = null;
             string appstring = null;
             string appvalue = null;
@@ -661,10 +629,10 @@ namespace WinStart
             {
                 // The exported file must exist in local application data, or opening it throws and
                 // the dialog fails to load.
-                sectionString = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-                fileName = sectionString + "/EMX4_Prirozo_Exported.txt";
+                folderPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+                fileName = folderPath + "/EMX4_Prirozo_Exported.txt";
                 r = new StreamReader(fileName);
-                section = r.ReadLine();
+                header = r.ReadLine();
                 // The first line is a header and is skipped. Each value is taken after the first
                 // colon, then the second space-separated word, so a line must read "Label: value
                 // unit".
@@ -674,58 +642,58 @@ namespace WinStart
                     // several labels only sets the first one listed.
                     if (data.Contains("Application:"))
                     {
-                        appstring = data.Split(':')[1].ToString();
+                        appstring = data.Split(':')[1];
                         appvalue = appstring.Trim();
                         Application = appvalue;
                     }
                     else if (data.Contains("Motor full load current:"))
                     {
-                        motor_full_load = data.Split(':')[1].ToString();
-                        Motor_Full_Load = motor_full_load.Split(' ')[1].ToString();
+                        motor_full_load = data.Split(':')[1];
+                        Motor_Full_Load = motor_full_load.Split(' ')[1];
                     }
                     else if (data.Contains("Connection Method:"))
                     {
-                        connection_method = data.Split(':')[1].ToString();
+                        connection_method = data.Split(':')[1];
                         Connection_Method = connection_method.Trim();
                     }
                     else if (data.Contains("Start Frequency:"))
                     {
-                        frequency_per_hour = data.Split(':')[1].ToString();
-                        Starts_Frequency_Per_Hour = frequency_per_hour.Split(' ')[1].ToString();
+                        frequency_per_hour = data.Split(':')[1];
+                        Starts_Frequency_Per_Hour = frequency_per_hour.Split(' ')[1];
                     }
                     else if (data.Contains("Start current:"))
                     {
-                        starts_current = data.Split(':')[1].ToString();
-                        Starts_Current = starts_current.Split(' ')[1].ToString();
+                        starts_current = data.Split(':')[1];
+                        Starts_Current = starts_current.Split(' ')[1];
                     }
                     else if (data.Contains("Start time:"))
                     {
-                        start_time = data.Split(':')[1].ToString();
-                        Start_Time = start_time.Split(' ')[1].ToString();
+                        start_time = data.Split(':')[1];
+                        Start_Time = start_time.Split(' ')[1];
                     }
                     else if (data.Contains("Stop time:"))
                     {
-                        stop_time = data.Split(':')[1].ToString();
-                        Stop_Time = stop_time.Split(' ')[1].ToString();
+                        stop_time = data.Split(':')[1];
+                        Stop_Time = stop_time.Split(' ')[1];
                     }
                     else if (data.Contains("Ambient temperature:"))
                     {
-                        ambient_temperature = data.Split(':')[1].ToString();
-                        Ambient_Temperature = ambient_temperature.Split(' ')[1].ToString();
+                        ambient_temperature = data.Split(':')[1];
+                        Ambient_Temperature = ambient_temperature.Split(' ')[1];
                     }
                     else if (data.Contains("Altitude:"))
                     {
-                        altitude = data.Split(':')[1].ToString();
-                        Altitude = altitude.Split(' ')[1].ToString();
+                        altitude = data.Split(':')[1];
+                        Altitude = altitude.Split(' ')[1];
                     }
                     else if (data.Contains("Line voltage:"))
                     {
-                        line_voltage = data.Split(':')[1].ToString();
-                        Line_Voltage = line_voltage.Split(' ')[1].ToString();
+                        line_voltage = data.Split(':')[1];
+                        Line_Voltage = line_voltage.Split(' ')[1];
                     }
                     else if (data.Contains("Main Voltage:"))
                     {
-                        main_voltage = data.Split(':')[1].ToString();
+                        main_voltage = data.Split(':')[1];
                         Main_Voltage = main_voltage.Trim();
                     }
                 }

@@ -15,13 +15,13 @@ namespace WinStart
         //if derating is checked, derate
         private double calculate_FLC_if_derating(double flcResult)
         {
-            String[] lmsModels = { "1220", "1025", "1170", "830", "735", "625", "835", "940", "1070", "1230", "1250", "590", "667", "839", "979", "1134", "629", "564", "387", "287", "202", "503", "444", "315", "233", "163", "4400","4450","4560","4630","4710" };
+            String[] deratedModels = { "1220", "1025", "1170", "830", "735", "625", "835", "940", "1070", "1230", "1250", "590", "667", "839", "979", "1134", "629", "564", "387", "287", "202", "503", "444", "315", "233", "163", "4400","4450","4560","4630","4710" };
 
             String derate = "0";
 
             // The loop stops on the first derated match, so the flag ends up "1" only if some
             // entry matched a name without "S711"; otherwise it stays "0".
-            foreach (String myModel in lmsModels)
+            foreach (String myModel in deratedModels)
             {
                 // Each entry is matched as a substring of the selected model text, so a longer
                 // model name that contains an entry also counts as a match.
@@ -222,7 +222,7 @@ namespace WinStart
 
             // All inputs are pushed to flcCalculator before the calculation calls below, which may
             // read them as properties.
-            flcCalculator.StartFrequency = (double)startsPerHour;
+            flcCalculator.StartFrequency = startsPerHour;
             flcCalculator.AmbientTemp = ambTemp;
             flcCalculator.Altitude = altitude;
             flcCalculator.Bypassed = maxFLCStarterBypassed;
@@ -232,7 +232,7 @@ namespace WinStart
             flcCalculator.StopTime = StopTime;
             flcCalculator.OffTime = OffTime;
             flcCalculator.RunTime = RunTime;
-            flcCalculator.DutyCycle = (double)duty_cycle;
+            flcCalculator.DutyCycle = duty_cycle;
 
             int tab_number = 0;
             if (tabCntrlStarter.SelectedTab == tabCalcMaxFLC)
@@ -251,10 +251,9 @@ namespace WinStart
             flcCalculator.Busbar_Carry_Limit_Externally_Bypass = myModel.busbar_carry_limit_externally_bypass;
             flcCalculator.Busbar_Carry_Limit = myModel.busbar_carry_limit;
             flcCalculator.Max_Allowed_FLC_Nonbypass = myModel.max_allowed_flc_nonbypass;
-            flcCalculator.Tab_Number = (double)tab_number;
+            flcCalculator.Tab_Number = tab_number;
 
-            List<String> myModelNameList = new List<String>();
-            myModelNameList = GlobalModelNameList;
+            List<String> myModelNameList = GlobalModelNameList;
             // The starts value is re-read from the text box, so it includes any correction made
             // above.
             double flcResult = flcCalculator.calc_max_flc_lv2012(myModel.ref_power, StartTime,
@@ -262,7 +261,7 @@ namespace WinStart
                 myModel.rthjc, myModel.cthjc, myModel.rthch, myModel.cthch, myModel.rthha, myModel.cthha,
                 myModel.vto, myModel.rt, myModel.tj, myModel.adjust_ratio, myModel.dtlimit, myModel.dtjmax,
                 0, 0, myModel.max_current, true, cmbBxStarterModel.SelectedItem.ToString(),
-                (double)maxAllowedFLC, (double)Convert.ToInt32(txtBxStartsPerHr.Text), tab_number,
+                maxAllowedFLC, Convert.ToInt32(txtBxStartsPerHr.Text), tab_number,
                 myModelNameList, dutyCycle, myModel.rjc1, myModel.rjc2, myModel.rjc3, myModel.rjc4,
                 myModel.rjc5, myModel.cjc1, myModel.cjc2, myModel.cjc3, myModel.cjc4, myModel.cjc5, myModel.prcnt100_60c_busbar_carry_limit);
 
@@ -342,13 +341,11 @@ namespace WinStart
             // inline result before the 3/2 factor.
             if (inlineText == "N/A")
             {
-                double flcval = flcResult;
-                mFLC = flcval;
+                mFLC = flcResult;
             }
             else
             {
-                double inlineFlc = Convert.ToDouble(inlineText);
-                mFLC = inlineFlc;
+                mFLC = Convert.ToDouble(inlineText);
             }
 
 
@@ -356,60 +353,60 @@ namespace WinStart
                 myModel.stop_scale_factor, ambTemp, myModel.rthjc, myModel.cthjc, myModel.rthch, myModel.cthch, myModel.rthha, myModel.cthha,
                 myModel.vto, myModel.rt, myModel.tj, myModel.adjust_ratio, myModel.dtlimit, myModel.dtjmax,
                 0, 0, myModel.max_current, true, cmbBxStarterModel.SelectedItem.ToString(),
-                mFLC, (double)Convert.ToInt32(txtBxStartsPerHr.Text), tab_number,
+                mFLC, Convert.ToInt32(txtBxStartsPerHr.Text), tab_number,
                 myModelNameList, dutyCycle);
 
             // The displayed value is read from PowerResult, which replaces the method's return
             // value.
             powerResult = flcCalculator.PowerResult;
             lblPowerResult.Text = powerResult.ToString("F1");
-            double temp = 0;
+            double altitudeFactor = 0;
             double voltage = 0;
             double vill = 0;
             double vfault = 0;
 
             // The branch order matters: a name that contains both "Basic" and "1200" takes the
             // "Basic" branch.
-            if (product.ProductName.ToString().Contains("Basic"))
+            if (product.ProductName.Contains("Basic"))
             {
-                temp = calc_max_line_voltage(txtBxAltitude.Text);
+                altitudeFactor = calc_max_line_voltage(txtBxAltitude.Text);
                 // Example: at 2500 m the factor is 1.13, so 690 / 1.13 = 610.6 V, which is capped
                 // at 600 V.
-                vill = 690 / temp;
+                vill = 690 / altitudeFactor;
                 if (vill > 600)
                     vfault = 600;
                 else
                     vfault = vill;
             }
-            else if (product.ProductName.ToString().Contains("1200"))
+            else if (product.ProductName.Contains("1200"))
             {
                 vfault = 1200;
             }
-            else if (product.ProductName.ToString().Contains("S711") && product.ProductName.ToString().Contains("Dallatia"))
+            else if (product.ProductName.Contains("S711") && product.ProductName.Contains("Dallatia"))
             {
-                temp = calc_max_line_voltage(txtBxAltitude.Text);
-                vill = 575 / temp;
+                altitudeFactor = calc_max_line_voltage(txtBxAltitude.Text);
+                vill = 575 / altitudeFactor;
                 vfault = vill;
             }
             else
             {
-                temp = calc_max_line_voltage(txtBxAltitude.Text);
-                vill = 690 / temp;
+                altitudeFactor = calc_max_line_voltage(txtBxAltitude.Text);
+                vill = 690 / altitudeFactor;
                 vfault = vill;
             }
 
             // The V5 limit is 575 V for this S711 variant and 525 V for every other product, each
             // divided by the altitude factor. The V7 label shows vfault.
-            if (product.ProductName.ToString().Contains("S711") && product.ProductName.ToString().Contains("Dallatia"))
+            if (product.ProductName.Contains("S711") && product.ProductName.Contains("Dallatia"))
             {
-                temp = calc_max_line_voltage(txtBxAltitude.Text);
-                voltage = 575 / temp;
+                altitudeFactor = calc_max_line_voltage(txtBxAltitude.Text);
+                voltage = 575 / altitudeFactor;
                 vill = vfault;
             }
             else
             {
-                temp = calc_max_line_voltage(txtBxAltitude.Text);
-                voltage = 525 / temp;
+                altitudeFactor = calc_max_line_voltage(txtBxAltitude.Text);
+                voltage = 525 / altitudeFactor;
                 vill = vfault;
             }
 
@@ -423,54 +420,54 @@ namespace WinStart
         {
             // Convert.ToInt32 throws on non-integer text such as "1500.5". The bands are
             // half-open, and any altitude below 2000 gives 1.
-            int temp = Convert.ToInt32(altitude);
-            double A_Value = 0;
-            if (temp < 2000)
+            int altitudeMetres = Convert.ToInt32(altitude);
+            double altitudeFactor = 0;
+            if (altitudeMetres < 2000)
             {
-                A_Value = 1;
+                altitudeFactor = 1;
             }
-            else if (temp < 3000 && temp >= 2000)
+            else if (altitudeMetres < 3000 && altitudeMetres >= 2000)
             {
-                A_Value = 1.13;
+                altitudeFactor = 1.13;
             }
-            else if (temp < 4000 && temp >= 3000)
+            else if (altitudeMetres < 4000 && altitudeMetres >= 3000)
             {
-                A_Value = 1.28;
+                altitudeFactor = 1.28;
             }
-            else if (temp < 5000 && temp >= 4000)
+            else if (altitudeMetres < 5000 && altitudeMetres >= 4000)
             {
-                A_Value = 1.44;
+                altitudeFactor = 1.44;
             }
-            else if (temp < 6000 && temp >= 5000)
+            else if (altitudeMetres < 6000 && altitudeMetres >= 5000)
             {
-                A_Value = 1.63;
+                altitudeFactor = 1.63;
             }
-            else if (temp < 7000 && temp >= 6000)
+            else if (altitudeMetres < 7000 && altitudeMetres >= 6000)
             {
-                A_Value = 1.85;
+                altitudeFactor = 1.85;
             }
-            else if (temp < 8000 && temp >= 7000)
+            else if (altitudeMetres < 8000 && altitudeMetres >= 7000)
             {
-                A_Value = 2.09;
+                altitudeFactor = 2.09;
             }
-            else if (temp < 9000 && temp >= 8000)
+            else if (altitudeMetres < 9000 && altitudeMetres >= 8000)
             {
-                A_Value = 2.36;
+                altitudeFactor = 2.36;
             }
-            else if (temp < 10000 && temp >= 9000)
+            else if (altitudeMetres < 10000 && altitudeMetres >= 9000)
             {
-                A_Value = 2.67;
+                altitudeFactor = 2.67;
             }
-            else if (temp < 15000 && temp >= 10000)
+            else if (altitudeMetres < 15000 && altitudeMetres >= 10000)
             {
-                A_Value = 3.02;
+                altitudeFactor = 3.02;
             }
-            else if (temp < 20000 && temp >= 15000)
+            else if (altitudeMetres < 20000 && altitudeMetres >= 15000)
             {
-                A_Value = 5.57;
+                altitudeFactor = 5.57;
             }
             // At 20000 or above no band matches, and 0 is returned.
-            return A_Value;
+            return altitudeFactor;
         }
 
         //this function calculates the factor based on the altitude
@@ -478,49 +475,49 @@ namespace WinStart
         {
             // The bands are the same half-open altitude bands as in calc_max_line_voltage. Below
             // 2000 the factor is 1, and at 20000 or above it is 0.
-            int temp = Convert.ToInt32(altitude);
+            int altitudeMetres = Convert.ToInt32(altitude);
             double derating_factor = 0;
-            if (temp < 2000)
+            if (altitudeMetres < 2000)
             {
                 derating_factor = 1;
             }
-            else if (temp < 3000 && temp >= 2000)
+            else if (altitudeMetres < 3000 && altitudeMetres >= 2000)
             {
                 derating_factor = .98;
             }
-            else if (temp < 4000 && temp >= 3000)
+            else if (altitudeMetres < 4000 && altitudeMetres >= 3000)
             {
                 derating_factor = .96;
             }
-            else if (temp < 5000 && temp >= 4000)
+            else if (altitudeMetres < 5000 && altitudeMetres >= 4000)
             {
                 derating_factor = .94;
             }
-            else if (temp < 6000 && temp >= 5000)
+            else if (altitudeMetres < 6000 && altitudeMetres >= 5000)
             {
                 derating_factor = .92;
             }
-            else if (temp < 7000 && temp >= 6000)
+            else if (altitudeMetres < 7000 && altitudeMetres >= 6000)
             {
                 derating_factor = .90;
             }
-            else if (temp < 8000 && temp >= 7000)
+            else if (altitudeMetres < 8000 && altitudeMetres >= 7000)
             {
                 derating_factor = .88;
             }
-            else if (temp < 9000 && temp >= 8000)
+            else if (altitudeMetres < 9000 && altitudeMetres >= 8000)
             {
                 derating_factor = .86;
             }
-            else if (temp < 10000 && temp >= 9000)
+            else if (altitudeMetres < 10000 && altitudeMetres >= 9000)
             {
                 derating_factor = .84;
             }
-            else if (temp < 15000 && temp >= 10000)
+            else if (altitudeMetres < 15000 && altitudeMetres >= 10000)
             {
                 derating_factor = .82;
             }
-            else if (temp < 20000 && temp >= 15000)
+            else if (altitudeMetres < 20000 && altitudeMetres >= 15000)
             {
                 derating_factor = .72;
             }
@@ -538,7 +535,7 @@ namespace WinStart
             int duty_cycle;
             ModelRecord myModel = product.ModelList[cmbBxStarterModel.SelectedIndex];
             ModelRecord modelResult = null;
-            List<String> myModelNameList = new List<String>();
+            List<String> myModelNameList;
             NumberFormatInfo localFormat = null;
 
             if (myModel.InternalBypass == true)
@@ -753,11 +750,11 @@ namespace WinStart
         {
             get
             {
-                return kr;
+                return validateKey;
             }
             set
             {
-                kr = value;
+                validateKey = value;
             }
         }
     }

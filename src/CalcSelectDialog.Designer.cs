@@ -704,7 +704,7 @@ namespace WinStart
             this.cmbBxStarterModel.FormattingEnabled = true;
             resources.ApplyResources(this.cmbBxStarterModel, "cmbBxStarterModel");
             this.cmbBxStarterModel.Name = "cmbBxStarterModel";
-            this.cmbBxStarterModel.SelectedIndexChanged += new System.EventHandler(this.cmbBxStarterModel_SelectedIndexChanged_1);
+            this.cmbBxStarterModel.SelectedIndexChanged += new System.EventHandler(this.cmbBxStarterModel_SelectedIndexChanged);
             // 
             // lblModel
             // 
@@ -1143,7 +1143,7 @@ namespace WinStart
             // 
             resources.ApplyResources(this.txtBxModelStartTime, "txtBxModelStartTime");
             this.txtBxModelStartTime.Name = "txtBxModelStartTime";
-            this.txtBxModelStartTime.TextChanged += new System.EventHandler(this.txtBxModelStartTime__TextChanged);
+            this.txtBxModelStartTime.TextChanged += new System.EventHandler(this.txtBxModelStartTime_TextChanged);
             this.txtBxModelStartTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDownValidation);
             this.txtBxModelStartTime.Leave += new System.EventHandler(this.txtBxModelStartTime_Leave);
             this.txtBxModelStartTime.Validating += new System.ComponentModel.CancelEventHandler(this.txtBxModelStartTime_Validating);
@@ -1158,7 +1158,7 @@ namespace WinStart
             // 
             resources.ApplyResources(this.txtBxModelStartsPerHr, "txtBxModelStartsPerHr");
             this.txtBxModelStartsPerHr.Name = "txtBxModelStartsPerHr";
-            this.txtBxModelStartsPerHr.TextChanged += new System.EventHandler(this.txtBxModelStartTime__TextChanged);
+            this.txtBxModelStartsPerHr.TextChanged += new System.EventHandler(this.txtBxModelStartTime_TextChanged);
             this.txtBxModelStartsPerHr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDownValidation);
             this.txtBxModelStartsPerHr.Leave += new System.EventHandler(this.txtBxModelStrtsPerHr_Leave);
             this.txtBxModelStartsPerHr.Validating += new System.ComponentModel.CancelEventHandler(this.txtBxModelStrtsPerHr_Validating);
@@ -1218,7 +1218,7 @@ namespace WinStart
             resources.ApplyResources(this.btnCalculatePDSetFLC, "btnCalculatePDSetFLC");
             this.btnCalculatePDSetFLC.Name = "btnCalculatePDSetFLC";
             this.btnCalculatePDSetFLC.UseVisualStyleBackColor = false;
-            this.btnCalculatePDSetFLC.Click += new System.EventHandler(this.button1_Click);
+            this.btnCalculatePDSetFLC.Click += new System.EventHandler(this.btnCalculatePDSetFLC_Click);
             // 
             // tmrProcessing
             // 

@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.IO.Ports;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 
@@ -404,7 +403,6 @@ namespace WinStart
         /// <param name="e"></param>
         private void chkBxBypassed_CheckedChanged(object sender, EventArgs e)
         {
-            bool trueString = true;
             String okMessage, cancelMessage;
             okMessage = null;
             cancelMessage = null;
@@ -415,12 +413,13 @@ namespace WinStart
 
             if (tabCntrlStarter.SelectedTab == tabCalcMaxFLC)
             {
-                if (chkBxBypassed.Checked == trueString)
+                if (chkBxBypassed.Checked)
                 {
-                    // BP and BP2 mirror the two bypass check boxes. The guard on BP makes the
-                    // programmatic Checked changes below re-enter this handler as a no-op, so the
-                    // confirmation prompt is shown only once per user action.
-                    if (BP == 0)
+                    // maxFLCBypassFlag and modelBypassFlag mirror the two bypass check boxes. The
+                    // guard on maxFLCBypassFlag makes the programmatic Checked changes below
+                    // re-enter this handler as a no-op, so the confirmation prompt is shown only
+                    // once per user action.
+                    if (maxFLCBypassFlag == 0)
                     {
                         // On the MaxFLC tab, switching bypass on asks for confirmation. When
                         // bypassed, duty cycle is disabled because the result no longer depends on
@@ -431,8 +430,8 @@ namespace WinStart
                             lblDutyCycle.Enabled = false;
                             lblPerc2.Enabled = false;
                             chkBxModelBypassed.Checked = true;
-                            BP = 1;
-                            BP2 = 1;
+                            maxFLCBypassFlag = 1;
+                            modelBypassFlag = 1;
                         }
                         else
                         {
@@ -440,14 +439,14 @@ namespace WinStart
                             // bypassed", keeping the two tabs in agreement.
                             chkBxBypassed.Checked = false;
                             chkBxModelBypassed.Checked = false;
-                            BP2 = 0;
-                            BP = 0;
+                            modelBypassFlag = 0;
+                            maxFLCBypassFlag = 0;
                         }
                     }
                 }
                 else
                 {
-                    if (BP == 1)
+                    if (maxFLCBypassFlag == 1)
                     {
                         if (MessageBox.Show(cancelMessage, "Bypass", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
@@ -455,8 +454,8 @@ namespace WinStart
                             lblDutyCycle.Enabled = true;
                             lblPerc2.Enabled = true;
                             chkBxModelBypassed.Checked = false;
-                            BP = 0;
-                            BP2 = 0;
+                            maxFLCBypassFlag = 0;
+                            modelBypassFlag = 0;
                         }
                         else
                         {
@@ -464,8 +463,8 @@ namespace WinStart
                             // "bypassed".
                             chkBxBypassed.Checked = true;
                             chkBxModelBypassed.Checked = true;
-                            BP2 = 1;
-                            BP = 1;
+                            modelBypassFlag = 1;
+                            maxFLCBypassFlag = 1;
                         }
                     }
                 }
@@ -475,30 +474,30 @@ namespace WinStart
                 // On the Select Model tab this box is changed only programmatically, by the
                 // model-tab handler. It therefore syncs state without prompting, because the user
                 // was already asked there.
-                if (chkBxBypassed.Checked == trueString)
+                if (chkBxBypassed.Checked)
                 {
-                    if (BP == 0)
+                    if (maxFLCBypassFlag == 0)
                     {
                         txtBxDutyCycle.Enabled = false;
                         lblDutyCycle.Enabled = false;
                         lblPerc2.Enabled = false;
                         chkBxBypassed.Checked = true;
                         chkBxModelBypassed.Checked = true;
-                        BP = 1;
-                        BP2 = 1;
+                        maxFLCBypassFlag = 1;
+                        modelBypassFlag = 1;
                     }
                 }
                 else
                 {
-                    if (BP == 1)
+                    if (maxFLCBypassFlag == 1)
                     {
                         txtBxDutyCycle.Enabled = true;
                         lblDutyCycle.Enabled = true;
                         lblPerc2.Enabled = true;
                         chkBxBypassed.Checked = false;
                         chkBxModelBypassed.Checked = false;
-                        BP = 0;
-                        BP2 = 0;
+                        maxFLCBypassFlag = 0;
+                        modelBypassFlag = 0;
                     }
                 }
             }
@@ -805,7 +804,6 @@ namespace WinStart
         /// <param name="e"></param>
         private void chkBxModelBypassed_CheckedChanged(object sender, EventArgs e)
         {
-            bool trueString = true;
             String okMessage, cancelMessage;
             okMessage = null;
             cancelMessage = null;
@@ -820,11 +818,11 @@ namespace WinStart
             if (tabCntrlStarter.SelectedTab == tabCalcMaxFLC)
             {
                 // On the MaxFLC tab this box is only ever changed as a side effect of the MaxFLC
-                // bypass box, so it syncs without a prompt. The BP2 guard stops re-entry from
-                // repeating the work.
-                if (chkBxModelBypassed.Checked == trueString)
+                // bypass box, so it syncs without a prompt. The modelBypassFlag guard stops
+                // re-entry from repeating the work.
+                if (chkBxModelBypassed.Checked)
                 {
-                    if (BP2 == 0)
+                    if (modelBypassFlag == 0)
                     {
                         txtBxModelDC.Enabled = false;
                         lblModelDC.Enabled = false;
@@ -840,13 +838,13 @@ namespace WinStart
 
                         chkBxModelBypassed.Checked = true;
                         chkBxBypassed.Checked = true;
-                        BP2 = 1;
-                        BP = 1;
+                        modelBypassFlag = 1;
+                        maxFLCBypassFlag = 1;
                     }
                 }
                 else
                 {
-                    if (BP2 == 1)
+                    if (modelBypassFlag == 1)
                     {
                         txtBxModelDC.Enabled = true;
                         lblModelDC.Enabled = true;
@@ -857,16 +855,16 @@ namespace WinStart
                         }
                         chkBxModelBypassed.Checked = false;
                         chkBxBypassed.Checked = false;
-                        BP2 = 0;
-                        BP = 0;
+                        modelBypassFlag = 0;
+                        maxFLCBypassFlag = 0;
                     }
                 }
             }
             else if (tabCntrlStarter.SelectedTab == tabSelectModel)
             {
-                if (chkBxModelBypassed.Checked == trueString)
+                if (chkBxModelBypassed.Checked)
                 {
-                    if (BP2 == 0)
+                    if (modelBypassFlag == 0)
                     {
                         // The user-facing path for this box: confirmation is asked only on the
                         // Select Model tab.
@@ -885,21 +883,21 @@ namespace WinStart
                                 userBypassFlagChecked = true;
                             }
                             chkBxBypassed.Checked = true;
-                            BP2 = 1;
-                            BP = 1;
+                            modelBypassFlag = 1;
+                            maxFLCBypassFlag = 1;
                         }
                         else
                         {
                             chkBxModelBypassed.Checked = false;
                             chkBxBypassed.Checked = false;
-                            BP = 0;
-                            BP2 = 0;
+                            maxFLCBypassFlag = 0;
+                            modelBypassFlag = 0;
                         }
                     }
                 }
                 else
                 {
-                    if (BP2 == 1)
+                    if (modelBypassFlag == 1)
                     {
                         if (MessageBox.Show(
                         cancelMessage,
@@ -915,16 +913,16 @@ namespace WinStart
                                 userBypassFlagChecked = false;
                             }
                             chkBxBypassed.Checked = false;
-                            BP2 = 0;
-                            BP = 0;
+                            modelBypassFlag = 0;
+                            maxFLCBypassFlag = 0;
                         }
                         else
                         {
                             chkBxModelBypassed.Checked = true;
                             chkBxBypassed.Checked = true;
 
-                            BP = 1;
-                            BP2 = 1;
+                            maxFLCBypassFlag = 1;
+                            modelBypassFlag = 1;
                         }
                     }
                 }
@@ -956,28 +954,21 @@ namespace WinStart
             }
         }
         
-        /// <summary>
-        /// The return value is marshalled as a one-byte bool. This only matters when the method is
-        /// called through interop.
-        /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         private bool ValidateNumericText(string value)
         {
-            Boolean isValid;
             int result;
             // Accepts a whole number only, as int.Parse reads it afterwards. An empty string or a
             // fraction such as "2.5" fails.
-            isValid = int.TryParse(value, out result);
-            return isValid;
+            return int.TryParse(value, out result);
         }
 
-        #region TabSelctModel events
+        #region TabSelectModel events
 
         private void tabCalcMaxFLC_Enter(object sender, EventArgs e)
         {
             // The window title shows which calculation is active, and Copy and Print are available
             // only on the two calculation tabs.
-            Text = ProductName + " - " + FileManager.GetString("dlg_calc_max_flc");
+            Text = productDisplayName + " - " + FileManager.GetString("dlg_calc_max_flc");
             btnCopy.Visible = true;
             btnPrint.Visible = true;
         }
@@ -988,7 +979,7 @@ namespace WinStart
             // any values changed on the other tab.
             btnFindModel.PerformClick();
             btnCalculatePDSetFLC.PerformClick();
-            Text = ProductName + " - " + FileManager.GetString("dlg_select_model");
+            Text = productDisplayName + " - " + FileManager.GetString("dlg_select_model");
             btnCopy.Visible = true;
             btnPrint.Visible = true;
 
@@ -996,12 +987,12 @@ namespace WinStart
 
         private void tabAbout_Enter(object sender, EventArgs e)
         {
-            Text = ProductName;
+            Text = productDisplayName;
             btnCopy.Visible = false;
             btnPrint.Visible = false;
         }
 
-        private void cmbBxStarterModel_SelectedIndexChanged_1(object sender, EventArgs e)
+        private void cmbBxStarterModel_SelectedIndexChanged(object sender, EventArgs e)
         {
             CalculateMaxFLCResults();
             // Changing the starter model recalculates the MaxFLC results and then runs the
@@ -1184,9 +1175,7 @@ namespace WinStart
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            PrintManager printManager = null;
-
-            printManager = new PrintManager();
+            PrintManager printManager = new PrintManager();
 
             if (tabCntrlStarter.SelectedTab == tabCalcMaxFLC)
             {
@@ -1310,15 +1299,9 @@ namespace WinStart
         }
         private void ValidateTextBox(TextBox textBox)
         {
-            MethodInfo validatingMethod;
-            Type type = null;
-
-            validatingMethod = null;
-
-            type = typeof(Control);
             // The method is looked up on Control rather than on TextBox because it is declared
             // there as a protected instance member, which Mono's framework has as well.
-            validatingMethod = type.GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo validatingMethod = typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance);
 
             // Invokes the protected Control.OnValidating through reflection, so the textbox
             // raises its Validating event without losing focus. Its range handler then runs
@@ -1329,15 +1312,14 @@ namespace WinStart
 
         public String GetMaxFLCVoltageRangeText()
         {
-            String voltageRangeSupported = null;
-            voltageRangeSupported = null;
+            String voltageRange = null;
             // Returns null when the product has no voltage ranges, and callers must handle that.
             // Otherwise it returns the selected voltage entry's text.
-            if(this.voltageRangeSupported)
+            if(voltageRangeSupported)
             {
-                voltageRangeSupported = comboBoxVoltages.Items[comboBoxVoltages.SelectedIndex].ToString();
+                voltageRange = comboBoxVoltages.Items[comboBoxVoltages.SelectedIndex].ToString();
             }
-            return voltageRangeSupported;
+            return voltageRange;
         }
 
 

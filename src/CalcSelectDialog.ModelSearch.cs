@@ -18,7 +18,7 @@ namespace WinStart
         private void tabCntrlStarter_SelectedIndexChanged(object sender, EventArgs e)
         {
             
-            string Info = null;
+            string tabCaption = null;
             // The Max FLC tab's duty fields are copied from the Select Model fields. The combo
             // boxes are matched by index, so both lists must hold their items in the same order.
             if (tabCntrlStarter.SelectedTab == tabCalcMaxFLC)
@@ -62,12 +62,12 @@ namespace WinStart
                     btnCalculatePDSetFLC.PerformClick();
                 }
            
-                int idex = tabCntrlStarter.SelectedIndex;
+                int index = tabCntrlStarter.SelectedIndex;
 
-                Info = tabCntrlStarter.TabPages[idex].Text;
+                tabCaption = tabCntrlStarter.TabPages[index].Text;
 
             // Any tab whose caption contains "Model" rebuilds the clipboard text after the switch.
-            if (Info.Contains("Model"))
+            if (tabCaption.Contains("Model"))
             {
                     GenerateClipboardTxtFile();
             }
@@ -165,8 +165,7 @@ namespace WinStart
 
         private void chbxDutyCycle_CheckedChanged(object sender, EventArgs e)
         {
-            bool flag = true;
-            if (chbxDutyCycle.Checked == flag)
+            if (chbxDutyCycle.Checked)
             {
                 txtBxDutyCycle.Enabled = false;
             }
@@ -183,14 +182,14 @@ namespace WinStart
         private void txtBxDC_Validating(object sender, CancelEventArgs e)
         {
             bool numeric = ValidateNumericText(txtBxDutyCycle.Text);
-            int num2;
+            int value;
             int min = product.MaxFLCDialogValues.DutyCycle.Min;
             int max = product.MaxFLCDialogValues.DutyCycle.Max;
 
             if (numeric)
             {
-                num2 = int.Parse(txtBxDutyCycle.Text);
-                if ((num2 < min) || (num2 > max))
+                value = int.Parse(txtBxDutyCycle.Text);
+                if ((value < min) || (value > max))
                 {
                     numeric = false;
                 }
@@ -223,19 +222,17 @@ namespace WinStart
         /// </summary>
         private void CalculatePowerDissipation()
         {
-            bool flag = true;
-            WinStartLibrary.ModelRecord model = null;
-            int num2;
-            double num3;
-            double num5;
-            int num12 = 0;
-            bool check = false;
-            double tidle;
+            ModelRecord model = null;
+            int startsPerHour;
+            double startTime;
+            double startCurrent;
+            bool tooManyStarts = false;
+            double idleTime;
 
             // A result text longer than 14 characters is treated as "no model found" rather than
             // as a model name. The first model in the list is then used so the calculation can
             // still run.
-            if (lblModelResult.Text.ToString().Length > 14)
+            if (lblModelResult.Text.Length > 14)
             {
                 this.cmbSelectModelName.SelectedIndex = 0;
             }
@@ -258,7 +255,7 @@ namespace WinStart
             }
             else
             {
-                // SCRPT-236 If bypassed make visible
+                // If bypassed make visible
                 this.chkBxModelBypassed.Visible = true;
                 this.maxFLCStarterBypassed = this.chkBxModelBypassed.Checked;
                 this.MaxFLCBypassCheckBoxEnabled = true;
@@ -266,127 +263,108 @@ namespace WinStart
 
             // These parses throw on empty or non-numeric text. Callers rely on the fields having
             // been validated already.
-            num2 = int.Parse(txtBxModelStartsPerHr.Text);
-            num5 = int.Parse(txtBxModelStartCrrnt.Text);
-            double num7 = double.Parse(txtBxModelAmbientTemp.Text);
-            num3 = double.Parse(txtBxModelStartTime.Text);
-            double num8 = double.Parse(this.txtBxModelAltitude.Text);
-            double num10;
-            double num15 = double.Parse(this.txtBxModelFLC.Text);
+            startsPerHour = int.Parse(txtBxModelStartsPerHr.Text);
+            startCurrent = int.Parse(txtBxModelStartCrrnt.Text);
+            double ambientTemp = double.Parse(txtBxModelAmbientTemp.Text);
+            startTime = double.Parse(txtBxModelStartTime.Text);
+            double altitude = double.Parse(this.txtBxModelAltitude.Text);
+            double stopTime;
+            double motorFLC = double.Parse(this.txtBxModelFLC.Text);
             
-            double num13;
-            double num14;
-            double num16;
+            double adjustRatio;
+            double rthha;
 
-            flcCalculator.Altitude = num8;
+            flcCalculator.Altitude = altitude;
             // A disabled stop-time box counts as no soft stop, so the stop time is taken as zero.
-            if (txtBxModelStopTime.Enabled == flag)
+            if (txtBxModelStopTime.Enabled)
             {
-                num13 = double.Parse(this.txtBxModelStopTime.Text);
+                stopTime = double.Parse(this.txtBxModelStopTime.Text);
             }
             else
             {
-                num13 = 0;
+                stopTime = 0;
             }
-            num10 = num13;
             
-            num16 = model.rthha;
+            rthha = model.rthha;
             
             
-            num14 = model.adjust_ratio;
-            num12 = 0;
+            adjustRatio = model.adjust_ratio;
 
             double maxFLC;
 
-            tidle = 0;
-            num12 = 0;
+            idleTime = 0;
             // Start current is entered as a percentage. For example, 350 becomes a ratio of 3.5.
-            double startRatio = num5 / 100;
-            check = false;
-            tidle = 0;
+            double startRatio = startCurrent / 100;
             // The duty is flagged when starting and stopping fill the whole hour. For example, 240
             // starts of 15 s give exactly 3600 s.
-            if ((num2 * (num3 + num10)) >= 3600)
+            if ((startsPerHour * (startTime + stopTime)) >= 3600)
             {
-                check = true;
+                tooManyStarts = true;
             }
 
             // The duty is also flagged when the seconds left are no more than the starts, which
             // means under one second of idle per start. With a 15 s cycle this happens from 225
             // starts, since 3600 - 3375 = 225.
-            if ((3600 - ((num3 + num10)*num2)) <= num2)
+            if ((3600 - ((startTime + stopTime)*startsPerHour)) <= startsPerHour)
             {
-                check = true;
+                tooManyStarts = true;
             }
 
-            if (check == true)
+            if (tooManyStarts)
             {
 
                     WinStartMessage.ShowWarning(FileManager.GetString("dlg_invalid_params") + Environment.NewLine + FileManager.GetString("dlg_starts_perhour_change"));
                     // Starts per hour is capped at the largest rate that leaves more than one
                     // second per start. For example, a 15 s cycle gives 3600 / 16 = 225, which
                     // becomes 224. The capped value is written back to the box so the user sees it.
-                    num2 = (int)Math.Ceiling(3600 / (num3 + num10 + 1));
-                    int maxflc2 = (int)(num3 + num10);
-                    num12 = num2;
-                    num12 = num12 - 1;
-                    num2 = num12;
-                    txtBxModelStartsPerHr.Text = num2.ToString();
+                    startsPerHour = (int)Math.Ceiling(3600 / (startTime + stopTime + 1));
+                    startsPerHour = startsPerHour - 1;
+                    txtBxModelStartsPerHr.Text = startsPerHour.ToString();
                 
             }
 
             // Idle time per gap, in seconds. With a soft stop, the idle time left in the hour is
             // split in two per start. For example, 10 starts, 10 s start and 5 s stop give (3600 -
             // 150) / 20 = 172.5 s.
-            if ((txtBxModelStopTime.Enabled  == flag) && double.Parse(txtBxModelStopTime.Text) != 0)
+            if (txtBxModelStopTime.Enabled && double.Parse(txtBxModelStopTime.Text) != 0)
             {
                 
-                tidle = ((3600 - (num2 * (num3 + num10))) / (num2 * 2));
+                idleTime = ((3600 - (startsPerHour * (startTime + stopTime))) / (startsPerHour * 2));
                 
             }
             else
             {
                 // Without a soft stop there is one gap per start. For example, 10 starts of 10 s
                 // give (3600 - 100) / 10 = 350 s.
-                tidle = ((3600 - (num2 * num3)) / num2);
+                idleTime = ((3600 - (startsPerHour * startTime)) / startsPerHour);
             }
 
             List<string> modelNamesList = new List<string>();
 
-            foreach (ModelRecord record3 in product.ModelList)
+            foreach (ModelRecord record in product.ModelList)
             {
-                modelNamesList.Add(record3.ModelName);
+                modelNamesList.Add(record.ModelName);
                 
-            }
-            // num12 is reused here as a tab marker: 0 for Max FLC and 1 for Select Model.
-            if (this.tabCntrlStarter.SelectedTab == tabCalcMaxFLC)
-            {
-                num12 = 0;
-            }
-            else if (this.tabCntrlStarter.SelectedTab == tabSelectModel)
-            {
-                num12 = 1;
             }
             // The calculator state is set before calc_max_flc, which reads these properties rather
             // than taking them as arguments.
-            this.flcCalculator.StartFrequency = num2;
+            this.flcCalculator.StartFrequency = startsPerHour;
             
-            this.flcCalculator.AmbientTemp = num7;
-            this.flcCalculator.Altitude = num8;
+            this.flcCalculator.AmbientTemp = ambientTemp;
+            this.flcCalculator.Altitude = altitude;
             this.flcCalculator.Bypassed = this.maxFLCStarterBypassed;
-            this.flcCalculator.StartCurrent = num5;
+            this.flcCalculator.StartCurrent = startCurrent;
             this.flcCalculator.StartRatio = startRatio;
-            this.flcCalculator.StartTime = num3;
-            this.flcCalculator.StopTime = num10;
-            num15 = double.Parse(this.txtBxModelFLC.Text);
-            var type = 1;
+            this.flcCalculator.StartTime = startTime;
+            this.flcCalculator.StopTime = stopTime;
+            motorFLC = double.Parse(this.txtBxModelFLC.Text);
             
 
-            maxFLC = flcCalculator.calc_max_flc(0, model.vto, model.rt, model.rthjc, model.rthch, model.av_current, model.rms_current, num16, model.mass, model.tj, Convert.ToDouble(this.txtBxModelFLC.Text), true, num14);
+            maxFLC = flcCalculator.calc_max_flc(0, model.vto, model.rt, model.rthjc, model.rthch, model.av_current, model.rms_current, rthha, model.mass, model.tj, Convert.ToDouble(this.txtBxModelFLC.Text), true, adjustRatio);
 
             this.txtPowerDissipatedSetFLC.Text = this.flcCalculator.GetPowerResult(model.pd, Convert.ToDouble(this.lblInlineFLCResult.Text));
             
-            if(lblModelResult.Text.ToString().Length > 14)
+            if(lblModelResult.Text.Length > 14)
             {
                 this.txtPowerDissipatedSetFLC.Text = "------";
             }
@@ -411,19 +389,18 @@ namespace WinStart
         private void txtBxModelDC_Validating(object sender, CancelEventArgs e)
         {
             bool numeric = ValidateNumericText(txtBxModelDC.Text);
-            int num2;
+            int value;
             int min = product.SelectModelDialogValues.DutyCycle.Min;
             int max = product.SelectModelDialogValues.DutyCycle.Max;
             if (numeric)
             {
-                num2 = int.Parse(txtBxModelDC.Text);
-                if ((num2 < min) || (num2 > max))
+                value = int.Parse(txtBxModelDC.Text);
+                if ((value < min) || (value > max))
                 {
                     numeric = false;
                 }
                 else
                 {
-                    bool flag2 = this.lastModelDC != this.txtBxModelDC.Text;
                     this.lastModelDC = this.txtBxModelDC.Text;
                 }
             }
@@ -486,25 +463,17 @@ namespace WinStart
         private void btnProcess_Click(object sender, EventArgs e)
         {
             string[][] modelMatrix = null;
-            string starterRec = null;
-            string starterRec2 = null;
-            starterRec = null;
-            starterRec2 = null;
             int iLVmin;
             int iLVmax = 0;
 
-            double power;
-            double maxLineV;
-            double result;
-            string txtA = null;
-            string txtB = null;
-            string txt1 = null;
-            string txt2 = null;
+            double altitudeFactor;
+            string higherClassText = null;
+            string lowerClassText = null;
 
             string modelPartno = null;
             // AC control is selected again on each run, so a copy without a new choice takes the
             // AC number.
-            rbtnACControlled.Checked = true;          //SCRPT-591
+            rbtnACControlled.Checked = true;
 
             // An empty voltage stops the search here and hides any earlier result. A non-empty but
             // non-numeric value gets the range message below.
@@ -519,86 +488,86 @@ namespace WinStart
             {
                 // Both class texts stay empty for a distributor not named below, so only the
                 // message text is shown for it.
-                txtB = "";
-                txtA = "";
+                lowerClassText = "";
+                higherClassText = "";
 
 
                 // The first name that matches wins. The order matters for any name that contains
                 // more than one of these words.
                 if (distributor.DistributorName.Contains("Telvorio"))
                 {
-                    txtB = "/5/";
-                    txtA = "/7/";
+                    lowerClassText = "/5/";
+                    higherClassText = "/7/";
                 }
                 else
                 {
                     if (distributor.DistributorName.Contains("FenveZa"))
                     {
-                        txtB = "V5";
-                        txtA = "V7";
+                        lowerClassText = "V5";
+                        higherClassText = "V7";
                     }
                     else
                     {
                         if (distributor.DistributorName.Contains("ZenleDor Electronics"))
                         {
-                            txtB = "V5";
-                            txtA = "V7";
+                            lowerClassText = "V5";
+                            higherClassText = "V7";
                         }
                         else
                         {
                             if (distributor.DistributorName.Contains("Dorrevia"))
                             {
-                                txtB = "T5";
-                                txtA = "T7";
+                                lowerClassText = "T5";
+                                higherClassText = "T7";
                             }
                             else
                             {
                                 if (distributor.DistributorName.Contains("Marathon"))
                                 {
-                                    txtB = "V5";
-                                    txtA = "V7";
+                                    lowerClassText = "V5";
+                                    higherClassText = "V7";
                                 }
                                 else
                                 {
                                     if (distributor.DistributorName.Contains("MidaVel"))
                                     {
-                                        txtB = "V5";
-                                        txtA = "V7";
+                                        lowerClassText = "V5";
+                                        higherClassText = "V7";
                                     }
                                     else
                                     {
                                         if (distributor.DistributorName.Contains("Solvimex"))
                                         {
-                                            txtB = "V4";
-                                            txtA = "V6";
+                                            lowerClassText = "V4";
+                                            higherClassText = "V6";
                                         }
                                         else
                                         {
                                             if (distributor.DistributorName.Contains("BRANENO"))
                                             {
-                                                txtB = "V5";
-                                                txtA = "V7";
+                                                lowerClassText = "V5";
+                                                higherClassText = "V7";
                                             }
                                             else
                                             {
                                                 if (distributor.DistributorName.Contains("Power Electronics"))
                                                 {
-                                                    txtB = "5B";
-                                                    txtA = "6B";
+                                                    lowerClassText = "5B";
+                                                    higherClassText = "6B";
                                                 }
                                                 else
                                                 {
                                                     if (distributor.DistributorName.Contains("LanbeRix"))
                                                     {
-                                                        txtB = "525";
-                                                        txtA = "690";
+                                                        lowerClassText = "525";
+                                                        higherClassText = "690";
                                                     }
                                                     else
                                                     {
                                                         if (distributor.DistributorName.Contains("WelsaRel"))
                                                         {
-                                                            txtB = "V5";
-                                                            txtA = "V7";
+                                                            lowerClassText = "V5";
+                                                            higherClassText = "V7";
                                                         }
                                                         else
                                                         {
@@ -608,9 +577,8 @@ namespace WinStart
                                                                 // This distributor pair uses a single model series
                                                                 // with no voltage-class choice, so the rating labels
                                                                 // are hidden.
-                                                                txtB = "S711";
-                                                                txtA = "n/a";
-                                                                // SCRPT-591
+                                                                lowerClassText = "S711";
+                                                                higherClassText = "n/a";
                                                                 this.lblVoltageStarterRating.Visible = false;
                                                                 this.lblVoltageStarterRatingValue.Visible = false;
                                                             }
@@ -618,15 +586,15 @@ namespace WinStart
                                                             {
                                                                 if (distributor.DistributorName.Contains("ObriNex"))
                                                                 {
-                                                                    txtB = "B5";
-                                                                    txtA = "B7";
+                                                                    lowerClassText = "B5";
+                                                                    higherClassText = "B7";
                                                                 }
                                                                 else
                                                                 {
                                                                     if (distributor.DistributorName.Contains("Peltenix"))
                                                                     {
-                                                                        txtB = "n/a";
-                                                                        txtA = "ADXT";
+                                                                        lowerClassText = "n/a";
+                                                                        higherClassText = "ADXT";
                                                                     }
                                                                 }
 
@@ -655,46 +623,44 @@ namespace WinStart
                 {
                     // The factor from calc_max_line_voltage depends on altitude. It is multiplied
                     // by the line voltage before the class thresholds are compared.
-                    maxLineV = this.calc_max_line_voltage(this.txtBxModelAltitude.Text);
+                    altitudeFactor = this.calc_max_line_voltage(this.txtBxModelAltitude.Text);
 
-                    power = lineVoltage;
-
-                    int five2FiveMinRatedLV = 0;
+                    int lowerClassMaxVoltage = 0;
 
                       // The switch-over threshold is 575 for that distributor pair and 525 for
                       // everyone else.
                       if (distributor.DistributorName.Contains("DorroTor")||
                                 distributor.DistributorName.Contains("Dallatia"))
                                 {
-                                    five2FiveMinRatedLV = 575;
+                                    lowerClassMaxVoltage = 575;
                                  }
                                   else
                                     {
-                                    five2FiveMinRatedLV = 525;
+                                    lowerClassMaxVoltage = 525;
                                  }
 
                                                           
 
-                    // Above the threshold and up to the product maximum, the higher class (txtA)
+                    // Above the threshold and up to the product maximum, the higher class (higherClassText)
                     // is recommended. For example, 500 V times a factor of 1.1 gives 550, which is
                     // over 525.
-                    if ((power * maxLineV) > five2FiveMinRatedLV && (power * maxLineV) <= iLVmax)
+                    if ((lineVoltage * altitudeFactor) > lowerClassMaxVoltage && (lineVoltage * altitudeFactor) <= iLVmax)
                     {
-                        if((product.ProductName.ToString().Contains("Basic")))
+                        if((product.ProductName.Contains("Basic")))
                         {
-                            lblVoltageStarterRatingValue.Text = txtA + " " + FileManager.GetString("dlg_t7_basic_model_recommend");
+                            lblVoltageStarterRatingValue.Text = higherClassText + " " + FileManager.GetString("dlg_t7_basic_model_recommend");
                         }
                         else
                         {
                             // Products whose name contains "1200" never have their voltage-class
                             // text set or shown.
-                            if (product.ProductName.ToString().Contains("1200"))
+                            if (product.ProductName.Contains("1200"))
                             {
 
                             }
                             else
                             {
-                                lblVoltageStarterRatingValue.Text = txtA + " " + FileManager.GetString("dlg_t7_model_recommend");
+                                lblVoltageStarterRatingValue.Text = higherClassText + " " + FileManager.GetString("dlg_t7_model_recommend");
                             }
                            
                         }
@@ -706,10 +672,10 @@ namespace WinStart
                     else
                     {
                         // Above the product maximum, no starter class fits.
-                        if ((power * maxLineV) > iLVmax)
+                        if ((lineVoltage * altitudeFactor) > iLVmax)
                         {
 
-                            if (product.ProductName.ToString().Contains("1200"))
+                            if (product.ProductName.Contains("1200"))
                             {
 
                             }
@@ -723,15 +689,15 @@ namespace WinStart
                         else
                         {
 
-                            // At or below the threshold, the lower class (txtB) is recommended.
+                            // At or below the threshold, the lower class (lowerClassText) is recommended.
                             // For example, 500 V with a factor of 1.0 stays at 500.
-                            if (product.ProductName.ToString().Contains("1200"))
+                            if (product.ProductName.Contains("1200"))
                             {
 
                             }
                             else
                             {
-                                lblVoltageStarterRatingValue.Text = txtB + " " + FileManager.GetString("dlg_t5_model_recommend");
+                                lblVoltageStarterRatingValue.Text = lowerClassText + " " + FileManager.GetString("dlg_t5_model_recommend");
                             }
                         }
 
@@ -755,7 +721,7 @@ namespace WinStart
 
                     lblModelResult.Visible = true;
 
-                    if (product.ProductName.ToString().Contains("1200"))
+                    if (product.ProductName.Contains("1200"))
                     {
 
                     }
@@ -771,14 +737,11 @@ namespace WinStart
 
                     // The message template holds [min] and [max] placeholders, which are filled
                     // with the product limits.
-                    txt1 = FileManager.GetString("dlg_invalid_line_voltage");
-                    txtA = System.Convert.ToString(iLVmin);
-                    txtB = System.Convert.ToString(iLVmax);
-
-                    txt2 = txt1.Replace("[min]", txtA);
-                    string txt3 = txt2.Replace("[max]", txtB);
+                    string message = FileManager.GetString("dlg_invalid_line_voltage");
+                    message = message.Replace("[min]", System.Convert.ToString(iLVmin));
+                    message = message.Replace("[max]", System.Convert.ToString(iLVmax));
                     
-                    System.Windows.Forms.MessageBox.Show(txt3, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    System.Windows.Forms.MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                     lblModelResult.Visible = false;
                     lblVoltageStarterRatingValue.Visible = false;
@@ -807,8 +770,6 @@ namespace WinStart
             {
                 lblVoltageStarterRating.Visible = false;
                 lblVoltageStarterRatingValue.Visible = false;
-                                
-                //  SCRPT-591   Hardcoded
 
                 modelMatrix = new string[68][];
                 
@@ -989,7 +950,7 @@ namespace WinStart
         }
 
 
-        private void InteruptProcessToFindModel()
+        private void InterruptProcessToFindModel()
         {
             
             for (int i = 0; i <= 5000;i++ )
@@ -1067,7 +1028,7 @@ namespace WinStart
             }
         }
 
-        private void txtBxModelStartTime__TextChanged(object sender, EventArgs e)
+        private void txtBxModelStartTime_TextChanged(object sender, EventArgs e)
         {
             if (distributor.DistributorName.Contains("Minozo"))
             {
@@ -1215,26 +1176,25 @@ namespace WinStart
         /// </summary>
         private void btnCopyUSACControlledPartNo_Click(object sender, EventArgs e)
         {
-            bool go = true;
             string copiedPartno = null;
 
-            if (rbtnDCControlled.Checked == go)
+            if (rbtnDCControlled.Checked)
             {
                 copiedPartno = lblS711PartNumberListEUDC.Text;
                 
             }
-            else if (rbtnACControlled.Checked == go)
+            else if (rbtnACControlled.Checked)
             {
                 copiedPartno = lblS711PartNumberListEUAC.Text;
                
             }
-            else if (rbtnModelCodeDC.Checked == go)
+            else if (rbtnModelCodeDC.Checked)
             {
                 copiedPartno = lblS711PartNumberListUSDC.Text;
                 
                 
             }
-            else if (rbtnModelCodeAC.Checked == go)
+            else if (rbtnModelCodeAC.Checked)
             {
                 copiedPartno = lblS711PartNumberListUSAC.Text;
                 

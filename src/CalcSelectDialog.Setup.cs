@@ -59,7 +59,6 @@ namespace WinStart
 		//The InitModelTab method initializes values when the Model tab is active
 		private void InitModelTab(ProductRecord productRecord)
 		{
-			bool check = true;	//Used to check and see if 'Coast to Stop' is enabled
 			int index;
 			ModelRecord modelRecord = null;
 			ModelRecord[] modelList = productRecord.ModelList;
@@ -105,7 +104,7 @@ namespace WinStart
 			modelFinder.InputmaxFLC = inputMaxFLC;
 			// double.Parse throws if the stop-time box is empty or not numeric while it is
 			// enabled. The stop time is only counted when the box is enabled and nonzero.
-			if ((txtBxModelStopTime.Enabled == check) && (double.Parse(txtBxModelStopTime.Text) != 0)) {
+			if (txtBxModelStopTime.Enabled && (double.Parse(txtBxModelStopTime.Text) != 0)) {
 				// The result is the idle seconds between events, counted within one hour. When a
 				// stop time is in use, both start and stop time count against the 3600 seconds.
 				// For example, 10 starts/hr with 20 s start and 10 s stop gives (3600 - 10*30)/10
@@ -123,8 +122,6 @@ namespace WinStart
 			} else {
 				modelFinder.Bypassed = true;
 			}
-			System.Globalization.NumberFormatInfo decimalSeparator = new System.Globalization.NumberFormatInfo();
-			decimalSeparator.NumberDecimalSeparator = GetDecimalSeparator();
 			
 			// This runs after InputmaxFLC was read from the box, so the value passed to
 			// modelFinder is the text from before the reset to the default.
@@ -144,7 +141,6 @@ namespace WinStart
 		//Allows newly inputted values to be displayed.
 		private string GetSelectModelCopyPrintText()
 		{
-			bool check = true;
 			string copyPrintText = null;
 			
 			copyPrintText = (distributor.DistributorName) + ' ' + FileManager.GetString("clip_starter_selection") + "\n\n" + FileManager.ApplicationName + ": " + FileManager.GetString("clip_version") + ' ' + distributor.ApplicationVersionString + "\n" + FileManager.GetString("clip_date_time") + ": " + DateTime.Now.ToLongDateString() + ", " + DateTime.Now.ToShortTimeString() + "\n\n";
@@ -165,7 +161,7 @@ namespace WinStart
 			copyPrintText += FileManager.GetString("clip_start_frequency") + ": " + txtBxModelStartsPerHr.Text + ' ' + FileManager.GetString("dlg_starts_per_hour") + "\n" + FileManager.GetString("dlg_start_current") + ": " + txtBxModelStartCrrnt.Text + ' ' + FileManager.GetString("clip_percent") + "\n" + FileManager.GetString("dlg_start_time") + ": " + txtBxModelStartTime.Text + ' ' + FileManager.GetString("dlg_seconds") + "\n";
 			
 			// The stop-time line is printed only when this tab's coast-to-stop is unchecked.
-			if (!(chkBxModelStopType.Checked == check)) {
+			if (!chkBxModelStopType.Checked) {
 				copyPrintText += FileManager.GetString("dlg_stop_time") + ": " + txtBxModelStopTime.Text + ' ' + FileManager.GetString("dlg_seconds") + "\n";
 			}
 			copyPrintText += FileManager.GetString("dlg_amb_temp") + ": " + txtBxModelAmbientTemp.Text + ' ' + FileManager.GetString("dlg_degrees_c") + "\n" + FileManager.GetString("dlg_altitude") + ": " + txtBxModelAltitude.Text + ' ' + FileManager.GetString("dlg_meters") + "\n" + FileManager.GetString("dlg_line_voltage") + " " + txtLineVoltage.Text + " " + "V" + "\n\n";
@@ -192,7 +188,6 @@ namespace WinStart
 		//Does not remove disabled feature when different from default Min/Max
 		private string GetMaxFLCCopyPrintText()
 		{
-			bool check = true;
 			string copyPrintText = null;
 			string model = null;
 			
@@ -221,7 +216,7 @@ namespace WinStart
 				copyPrintText += FileManager.GetString("clip_inline") + "\n";
 			}
 			copyPrintText += FileManager.GetString("clip_start_frequency") + ": " + txtBxStartsPerHr.Text + ' ' + FileManager.GetString("dlg_starts_per_hour") + "\n" + FileManager.GetString("dlg_start_current") + ": " + txtBxStartCurrent.Text + ' ' + FileManager.GetString("clip_percent") + "\n" + FileManager.GetString("dlg_start_time") + ": " + txtBxStartTime.Text + ' ' + FileManager.GetString("dlg_seconds") + "\n";
-			if (!(chkBxStopType.Checked == check)) {
+			if (!chkBxStopType.Checked) {
 				copyPrintText += FileManager.GetString("dlg_stop_time") + ": " + txtBxStopTime.Text + ' ' + FileManager.GetString("dlg_seconds") + "\n";
 			}
 			// The duty cycle is only meaningful for non-bypassed starters, so it is printed only
@@ -311,9 +306,9 @@ namespace WinStart
 			
 			// Product names containing "Basic" or "1200" get their own V7 label text. The 1200
 			// product also hides the V5 line voltage and the starter voltage rating controls.
-			if ((product.ProductName.ToString()).Contains("Basic")) {
+			if (product.ProductName.Contains("Basic")) {
 				lblV7MaxLineVoltage.Text = FileManager.GetString("dlg_v7_basic_max_line_voltage");
-			} else if ((product.ProductName.ToString()).Contains("1200")) {
+			} else if (product.ProductName.Contains("1200")) {
 				lblV7MaxLineVoltage.Text = FileManager.GetString("dlg_v7_1200v_max_line_voltage");
 				lblV5MaxLineVoltage.Visible = false;
 				lblV5maxlinevoltage_val.Visible = false;
@@ -438,49 +433,49 @@ namespace WinStart
 		//Finds max settable FLC based on altitude, ambient temp, starts/hr, and bypassed/non-bypassed
 		private double FindSettableFLC(ModelRecord selectedModel)
 		{
-			double itsmSettableFLC;
-			double carryLimitCalculateMaxFlc = get_carry_limit_altitude_derating_factor(txtBxAltitude.Text);
-			itsmSettableFLC = 0;
+			double settableFLC;
+			double carryLimitDeratingFactor = get_carry_limit_altitude_derating_factor(txtBxAltitude.Text);
+			settableFLC = 0;
 			
-			double itsmLimit = (selectedModel.bypass_overload_limit / 8);
+			double bypassOverloadLimit = (selectedModel.bypass_overload_limit / 8);
 			// The SCR risk factor is a percentage added on top of the ITSM limit before dividing
 			// by 8. For example, a risk factor of 10 and an itsm_limit of 800 give (1.1 * 800) / 8
 			// = 110.
-			double exceednceLimit = ((1 + selectedModel.scr_risk_factor / 100) * selectedModel.itsm_limit) / 8;
-			double bypassBusbarLimit = (selectedModel.bypass_carry_limit * carryLimitCalculateMaxFlc);
-			double limitReason = 0;
+			double riskAdjustedItsmLimit = ((1 + selectedModel.scr_risk_factor / 100) * selectedModel.itsm_limit) / 8;
+			double bypassBusbarLimit = (selectedModel.bypass_carry_limit * carryLimitDeratingFactor);
+			double allowedFLC = 0;
 			
-			double powerCarryingMaxLimitFromAltitude;
+			double deratedBusbarLimit;
 			if (maxFLCStarterBypassed) {
 				// Bypassed models whose names contain any of these fragments use the
 				// external-bypass busbar limit. Matching is by substring, so any model name that
 				// happens to contain one of these digit runs is treated the same way.
 				if (selectedModel.ModelName.Contains("1220") || selectedModel.ModelName.Contains("1170") || selectedModel.ModelName.Contains("1025") || selectedModel.ModelName.Contains("830") || selectedModel.ModelName.Contains("735") || selectedModel.ModelName.Contains("625") || selectedModel.ModelName.Contains("590") || selectedModel.ModelName.Contains("667") || selectedModel.ModelName.Contains("839") || selectedModel.ModelName.Contains("979") || selectedModel.ModelName.Contains("1134") || selectedModel.ModelName.Contains("629") || selectedModel.ModelName.Contains("564") || selectedModel.ModelName.Contains("387") || selectedModel.ModelName.Contains("287E") || selectedModel.ModelName.Contains("202") || selectedModel.ModelName.Contains("629") || selectedModel.ModelName.Contains("564") || selectedModel.ModelName.Contains("387") || selectedModel.ModelName.Contains("202") || selectedModel.ModelName.Contains("4400C") || selectedModel.ModelName.Contains("4450C") || selectedModel.ModelName.Contains("4560C") || selectedModel.ModelName.Contains("4630C") || selectedModel.ModelName.Contains("4710C")) {
-					powerCarryingMaxLimitFromAltitude = (selectedModel.busbar_carry_limit_externally_bypass * carryLimitCalculateMaxFlc);
-					limitReason = selectedModel.max_allowed_flc_from_limits;
+					deratedBusbarLimit = (selectedModel.busbar_carry_limit_externally_bypass * carryLimitDeratingFactor);
+					allowedFLC = selectedModel.max_allowed_flc_from_limits;
 				} else {
-					powerCarryingMaxLimitFromAltitude = (selectedModel.busbar_carry_limit * carryLimitCalculateMaxFlc);
-					limitReason = selectedModel.max_allowed_flc_from_limits;
+					deratedBusbarLimit = (selectedModel.busbar_carry_limit * carryLimitDeratingFactor);
+					allowedFLC = selectedModel.max_allowed_flc_from_limits;
 				}
 			} else {
 				// Non-bypassed starts swap the busbar choice compared with the bypassed branch.
 				// The listed models use busbar_carry_limit and the rest use the external-bypass
 				// limit. Both sides use the non-bypass allowed FLC.
 				if (selectedModel.ModelName.Contains("1220") || selectedModel.ModelName.Contains("1170") || selectedModel.ModelName.Contains("1025") || selectedModel.ModelName.Contains("830") || selectedModel.ModelName.Contains("735") || selectedModel.ModelName.Contains("625") || selectedModel.ModelName.Contains("590") || selectedModel.ModelName.Contains("667") || selectedModel.ModelName.Contains("839") || selectedModel.ModelName.Contains("979") || selectedModel.ModelName.Contains("1134") || selectedModel.ModelName.Contains("629") || selectedModel.ModelName.Contains("564") || selectedModel.ModelName.Contains("387") || selectedModel.ModelName.Contains("287E") || selectedModel.ModelName.Contains("202") || selectedModel.ModelName.Contains("629") || selectedModel.ModelName.Contains("564") || selectedModel.ModelName.Contains("387") || selectedModel.ModelName.Contains("202") || selectedModel.ModelName.Contains("4400C") || selectedModel.ModelName.Contains("4450C") || selectedModel.ModelName.Contains("4560C") || selectedModel.ModelName.Contains("4630C") || selectedModel.ModelName.Contains("4710C")) {
-					powerCarryingMaxLimitFromAltitude = (selectedModel.busbar_carry_limit * carryLimitCalculateMaxFlc);
-					limitReason = selectedModel.max_allowed_flc_nonbypass;
+					deratedBusbarLimit = (selectedModel.busbar_carry_limit * carryLimitDeratingFactor);
+					allowedFLC = selectedModel.max_allowed_flc_nonbypass;
 				} else {
-					powerCarryingMaxLimitFromAltitude = (selectedModel.busbar_carry_limit_externally_bypass * carryLimitCalculateMaxFlc);
-					limitReason = selectedModel.max_allowed_flc_nonbypass;
+					deratedBusbarLimit = (selectedModel.busbar_carry_limit_externally_bypass * carryLimitDeratingFactor);
+					allowedFLC = selectedModel.max_allowed_flc_nonbypass;
 				}	
 			}
 			// The result is the smallest of five ceilings: the altitude-derated busbar carry
 			// limit, the bypass overload limit divided by 8, the risk-adjusted ITSM limit divided
 			// by 8, the derated bypass carry limit and the per-model allowed FLC. Raising any one
 			// input can never raise the result above the others.
-			itsmSettableFLC = System.Math.Min(System.Math.Min(System.Math.Min(System.Math.Min(powerCarryingMaxLimitFromAltitude, itsmLimit), exceednceLimit), bypassBusbarLimit), limitReason);
+			settableFLC = System.Math.Min(System.Math.Min(System.Math.Min(System.Math.Min(deratedBusbarLimit, bypassOverloadLimit), riskAdjustedItsmLimit), bypassBusbarLimit), allowedFLC);
 			
-			return itsmSettableFLC;
+			return settableFLC;
 		}
 	}
 }

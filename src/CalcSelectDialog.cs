@@ -41,7 +41,7 @@ namespace WinStart
 		
 		private bool voltageRangeSupported;
 		
-		private string ProductName;
+		private string productDisplayName;
 		private DistributorRecord distributor;	
 		private bool maxFLCStarterBypassed;
 		
@@ -49,7 +49,6 @@ namespace WinStart
 		private bool ignoreModelBypassEvent;
 
 		
-		private double powerResult;
 		string InlineFLCValue;
 
 		// used to check for change of parameters during calculation
@@ -108,9 +107,9 @@ namespace WinStart
 
 
 
-		private Keys kr;
-		private int BP;
-		private int BP2;
+		private Keys validateKey;
+		private int maxFLCBypassFlag;
+		private int modelBypassFlag;
 		
 		
 		private bool checkModelStopTimeApplication_maxflc;
@@ -132,26 +131,21 @@ namespace WinStart
 			
 			selectModelApplicationName = null;
 
-			powerResult = 0;
-
 
 			
 				
 						// Populate main tab with names of the models in the list
-			ModelRecord[] ml = new ModelRecord[0];
-			List<string> GlobalModelNameList;
-			GlobalModelNameList= new List<string>();
-			ml = product.ModelList;
-			for (int i = 0; i < ml.Length; i++)
+			ModelRecord[] modelList = product.ModelList;
+			GlobalModelNameList = new List<string>();
+			for (int i = 0; i < modelList.Length; i++)
 			{
-				ModelRecord model = ml[i];
+				ModelRecord model = modelList[i];
 								
 				cmbBxStarterModel.Items.Add(model.ModelName);
 				cmbSelectModelName.Items.Add(model.ModelName);
 				GlobalModelNameList.Add(model.ModelName);
 				
 			}
-			this.GlobalModelNameList = GlobalModelNameList;
 			// Populate the application drop down list in the max FLC tab and
 			// sort them by the culture branch
 
@@ -334,7 +328,7 @@ namespace WinStart
 			productName = productName.Trim();
 
 			Text = productName;
-			ProductName = productName;
+			productDisplayName = productName;
 
 			
 
@@ -464,7 +458,7 @@ namespace WinStart
 
 		#region Clean up
 
-		private void ks()
+		private void DisposeComponents()
 		{
 			if (components != null)
 			{
@@ -479,13 +473,12 @@ namespace WinStart
 		/// </summary>
 		private void FormatForLS()
 		{
-			Button _button;
+			Button selectMotorButton;
 
 			Label motorLabel = new Label();
 			motorLabel.AutoSize = false;
 			motorLabel.Parent = grpBxModelResult;
 
-			CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
 			motorLabel.TextAlign = ContentAlignment.TopRight;
 			motorLabel.Width = 120;
 			Point locMtrLbl = new Point(36, 96);
@@ -509,15 +502,15 @@ namespace WinStart
 			lblMotor.TextAlign = ContentAlignment.MiddleLeft;
 			lblMotor.Text = FileManager.GetString("dlg_not_selected");
 
-			_button = new Button();
-			_button.Parent = grpBxParameters;
-			_button.Text = FileManager.GetString("dlg_select_motor");
-			_button.Width = 168;
+			selectMotorButton = new Button();
+			selectMotorButton.Parent = grpBxParameters;
+			selectMotorButton.Text = FileManager.GetString("dlg_select_motor");
+			selectMotorButton.Width = 168;
 			Point locBtn = new Point( 298, 85);
-			_button.Height = btnClose.Height;
-			_button.Location = locBtn;
+			selectMotorButton.Height = btnClose.Height;
+			selectMotorButton.Location = locBtn;
 
-			_button.Click += this.OnSelectMtrClick;
+			selectMotorButton.Click += this.OnSelectMtrClick;
 		}
 
 
@@ -530,12 +523,12 @@ namespace WinStart
 			// assembly path and adding "WizardMotor". If the name is not found in the path,
 			// programPath stays the full assembly path.
 			programPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
-			string ClassName = FileManager.ApplicationName + ".exe";
+			string exeName = FileManager.ApplicationName + ".exe";
 
-			if (programPath.Contains(ClassName))
+			if (programPath.Contains(exeName))
 			{
-				int classIndex = programPath.IndexOf(ClassName);
-				programPath = programPath.Remove(classIndex);
+				int exeIndex = programPath.IndexOf(exeName);
+				programPath = programPath.Remove(exeIndex);
 
 				programPath = programPath + "WizardMotor";
 			}
@@ -824,8 +817,7 @@ namespace WinStart
 								// The FLC is turned into a whole number before being put in the
 								// box, and then the model search runs on it.
 								int flc = flcCalculator.convert_to_whole_number(strFLC);
-								int strFLC3 = flc;
-								txtBxModelFLC.Text = strFLC3.ToString();
+								txtBxModelFLC.Text = flc.ToString();
 								FindModel();
 							}
 							catch (Exception error)
