@@ -28,9 +28,6 @@ namespace WinStart
         /// <summary>Handles queries for product data.</summary>
         private ProductManager ProductMngr;
         
-        /// <summary>Default help file.</summary>
-        private string helpfile;
-
         /// <summary>Splash screen for distributor image.</summary>
         private SplashScreen Splash;
 
@@ -58,7 +55,6 @@ namespace WinStart
         private System.Windows.Forms.ToolStripMenuItem languageToolStripMenuItem;
         private System.Windows.Forms.Label lblToolTipMessage;
         private System.ComponentModel.Container components;
-        private System.Windows.Forms.Button sputnikbutton;
 
         /// <summary>
         /// Constructor
@@ -67,7 +63,7 @@ namespace WinStart
         {
             // Stays false until construction finishes. If an exception escapes, the finally block
             // disposes the half-built form.
-            bool CleanExit5 = false;
+            bool cleanExit = false;
             try
             {
                 string takeAMoment;
@@ -76,7 +72,6 @@ namespace WinStart
                 Thread backgroundThread = null;
                 loadingProdData = null;
                  takeAMoment = null;
-                 backgroundThread = null;
                 FileMngr = new FileManager();
                 try
                 {
@@ -95,7 +90,7 @@ namespace WinStart
                 {
                     // Distributor names containing this text skip the splash screen and start
                     // through NonSplashStart2.
-                    if (FileMngr.DistributorData.DistributorName.ToString().Contains("Dallatia"))
+                    if (FileMngr.DistributorData.DistributorName.Contains("Dallatia"))
                     {
                         NonSplashStart2();
 
@@ -186,9 +181,9 @@ namespace WinStart
                                 if (FileMngr.DistributorData.Web.Length > 0)
                                 {
 
-                                    float Firstsize = FileMngr.DistributorData.FontSizeLinkMainForm;
+                                    float linkFontSize = FileMngr.DistributorData.FontSizeLinkMainForm;
 
-                                    this.linkLabelWeb.Font = new Font("Microsoft Sans Serif", Firstsize, FontStyle.Regular, GraphicsUnit.Point, 0);
+                                    this.linkLabelWeb.Font = new Font("Microsoft Sans Serif", linkFontSize, FontStyle.Regular, GraphicsUnit.Point, 0);
                                     this.linkLabelWeb.Text = FileMngr.DistributorData.Web;
                                     this.linkLabelWeb.BackColor = FileMngr.DistributorData.FormLinkBackColour;
                                     this.linkLabelWeb.LinkColor = FileMngr.DistributorData.FormLinkTextColour;
@@ -237,16 +232,16 @@ namespace WinStart
                     }
 
                     this.Icon = this.FileMngr.GetDistributorIcon();
-                    CleanExit5 = true;
+                    cleanExit = true;
                 }
                 else
                 {
                     // Without a database the program ends here, as on invalid product data;
                     // Application.Exit would do nothing before the message loop runs.
                     Environment.Exit(0);
-                    CleanExit5 = true;
+                    cleanExit = true;
                 }
-		   } finally { if (!CleanExit5) base.Dispose(true);}
+		   } finally { if (!cleanExit) base.Dispose(true);}
         }
 
         /// <summary>
@@ -335,9 +330,9 @@ namespace WinStart
                 // If there is an web address show it as well; otherwise, hide the link label control.
                 if (FileMngr.DistributorData.Web.Length > 0)
                 {
-                    float Firstsize = FileMngr.DistributorData.FontSizeLinkMainForm;
+                    float linkFontSize = FileMngr.DistributorData.FontSizeLinkMainForm;
 
-                    this.linkLabelWeb.Font = new Font("Microsoft Sans Serif", Firstsize, FontStyle.Regular, GraphicsUnit.Point, 0);
+                    this.linkLabelWeb.Font = new Font("Microsoft Sans Serif", linkFontSize, FontStyle.Regular, GraphicsUnit.Point, 0);
                     this.linkLabelWeb.Text = FileMngr.DistributorData.Web;
                     this.linkLabelWeb.BackColor = FileMngr.DistributorData.FormLinkBackColour;
                     this.linkLabelWeb.LinkColor = FileMngr.DistributorData.FormLinkTextColour;
@@ -524,16 +519,14 @@ namespace WinStart
 
         private void calcEnclosureVentToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CalculateVent CalcEncVent = null;
-            CalcEncVent = new CalculateVent();
+            CalculateVent CalcEncVent = new CalculateVent();
             CalcEncVent.ShowDialog(false, this.FileMngr.DistributorData);
             return;
         }
 
         private void calcEnclosureVentImperialToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CalculateVent CalcEncVent = null;
-            CalcEncVent = new CalculateVent();
+            CalculateVent CalcEncVent = new CalculateVent();
             CalcEncVent.ShowDialog(true, this.FileMngr.DistributorData);
             return;
         }
@@ -544,8 +537,8 @@ namespace WinStart
             // The help folder is "help" next to the executable. The folder path comes from cutting
             // the executable file name off the assembly location.
             APP_DIR = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            string result1 = FileManager.ApplicationName + ".exe";
-            int endpoint = APP_DIR.IndexOf(result1);
+            string exeName = FileManager.ApplicationName + ".exe";
+            int endpoint = APP_DIR.IndexOf(exeName);
             APP_DIR = APP_DIR.Remove(endpoint);
             APP_DIR = APP_DIR + "help";
 
@@ -579,7 +572,7 @@ namespace WinStart
             // no help is shown.
             if (helpFileToUse == null)
             {
-                if (result1.Contains("S711"))
+                if (exeName.Contains("S711"))
                 {
                     if (System.IO.File.Exists(APP_DIR + "\\S711_Select-en.chm"))
                     {
@@ -607,7 +600,7 @@ namespace WinStart
             TransparentAboutDialog transAbout;
             AboutDialog aboutDialog;
             dist = FileMngr.DistributorData;
-            string distName = dist.DistributorName.ToString();
+            string distName = dist.DistributorName;
             
             transAbout = null;
             aboutDialog = null;
@@ -665,8 +658,8 @@ namespace WinStart
                 // Each product name must contain "[". Without it IndexOf returns -1 and Remove
                 // throws. The text before the bracket becomes the menu caption, so "Series A [x]"
                 // is shown as "Series A...".
-                int whereItis = name.IndexOf("[");
-                newName = name.Remove(whereItis);
+                int bracketIndex = name.IndexOf("[");
+                newName = name.Remove(bracketIndex);
                 newName = newName.Trim();
                 newName = newName + "...";
                 tm = new ToolStripMenuItem(newName);
@@ -841,7 +834,7 @@ namespace WinStart
             {
                 name = s;
                 m_product = this.ProductMngr.GetProduct(name);
-                if (m_product.ProductName.ToString() == buttonName)
+                if (m_product.ProductName == buttonName)
                 {
 
                     break;
@@ -923,33 +916,33 @@ namespace WinStart
                     lblToolTipMessage.Text = wording;
                 }
 
-                int numof = lblToolTipMessage.Text.Length;
+                int textLength = lblToolTipMessage.Text.Length;
 
                 // Text up to 45 characters fits on one auto-sized line. Longer text gets a fixed
                 // 277 px width and a height of 13 px per estimated line.
-                if (numof > 45)
+                if (textLength > 45)
                 {
                     // Integer arithmetic makes this a percentage of one 45-character line. For 100
                     // characters: 100*100/45 = 222, then 2.22, truncated to 2. A part line left
                     // over adds two lines, giving 4 lines and 13*4 = 52 px of height.
-                    double amscount = numof * 100 / 45;
-                    double amscount2 = (amscount / 100);
-                    double amscount3 = Math.Truncate(amscount2);
+                    double linePercent = textLength * 100 / 45;
+                    double lines = (linePercent / 100);
+                    double wholeLines = Math.Truncate(lines);
 
-                    double amscount4 = 0;
+                    double height = 0;
 
 
 
-                    if (amscount2 > amscount3)
+                    if (lines > wholeLines)
                     {
-                        amscount3 += 2;
+                        wholeLines += 2;
                     }
 
-                    amscount4 = 13 * amscount3;
+                    height = 13 * wholeLines;
 
                     lblToolTipMessage.AutoSize = false;
                     lblToolTipMessage.Width = 277;
-                    lblToolTipMessage.Height = (int)amscount4;
+                    lblToolTipMessage.Height = (int)height;
 
                 }
                 else
@@ -1059,16 +1052,16 @@ namespace WinStart
             WindowState = FormWindowState.Normal;
 
             // Dallatia specific - register the application in the current user's registry hive.
-            string distName = FileMngr.DistributorData.DistributorName.ToString();
+            string distName = FileMngr.DistributorData.DistributorName;
 
 
             if (distName.Contains("Dallatia"))
             {
                 // CreateSubKey opens the key if it exists and creates it if it does not. Under the
                 // current-user hive no admin rights are needed.
-                RegistryKey yx1 = Registry.CurrentUser.CreateSubKey("Software\\Dallatia");
-                yx1.SetValue("App", "ModelFinder");
-                yx1.Close();
+                RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\Dallatia");
+                key.SetValue("App", "ModelFinder");
+                key.Close();
                 try
                 {
                 }
@@ -1082,8 +1075,7 @@ namespace WinStart
 
         private void languageToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OptionsDialog optionsDlg = null;
-            optionsDlg = new OptionsDialog(this.FileMngr.GetLanguageCultureList());
+            OptionsDialog optionsDlg = new OptionsDialog(this.FileMngr.GetLanguageCultureList());
             // The captions are refreshed only when the dialog is accepted. The product buttons
             // keep their images.
             if (optionsDlg.ShowDialog() == DialogResult.OK)
