@@ -644,7 +644,7 @@ namespace WinStart
                     {
                         appstring = data.Split(':')[1];
                         appvalue = appstring.Trim();
-                        Application = appvalue;
+                        Application_Name = appvalue;
                     }
                     else if (data.Contains("Motor full load current:"))
                     {

@@ -1203,7 +1203,7 @@ namespace WinStart
                 // filled from the stored parameter values.
                 if (tabCntrlStarter.SelectedTab.Text == "Select Model")
                 {
-                    comboBoxApplications.Text = Application;
+                    comboBoxApplications.Text = Application_Name;
                     txtBxModelFLC.Text = Motor_Full_Load;
                     txtBxModelStartsPerHr.Text = Starts_Frequency_Per_Hour;
                     txtBxModelStartCrrnt.Text = Starts_Current;

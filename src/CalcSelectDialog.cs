@@ -73,7 +73,7 @@ namespace WinStart
 
 		
 		// temp storage for verification
-		private string Application;
+		private string Application_Name;
 		private string Motor_Full_Load;
 		private string Connection_Method;
 		private string Starts_Frequency_Per_Hour;
